@@ -1,0 +1,404 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration.Install;
+using System.Drawing;
+using System.Net.NetworkInformation;
+using System.Windows.Forms;
+using Microsoft.Win32;
+using sipdotnet;
+
+namespace SoftPhone.Formularios
+{
+    public partial class frmTelephone : Form, IForm
+    {
+        /// <summary>
+        /// Evento Cmd Boton 0
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void cmdBotón0_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Call call = new Call();
+            // KeyChar 13 is the carriage return sent by Enter. Enter toggles the call state on the
+            // current line: it dials when the line has no call and hangs up when it has one.
+            if (e.KeyChar == 13)
+            {
+                call = linPhone.GetCallInLineNullOrCall(this.LineNumber());
+                if (call == null)
+                {
+                    cmdCall_Click(sender, e);
+                    // Focus goes back to the keypad button after dialing, so the next Enter
+                    // reaches this handler again and can hang up.
+                    cmdBotón0.Focus();
+                }
+                else
+                {
+                    cmdHangUp_Click(sender, e);
+                }
+
+            }
+        }
+
+        /// <summary>
+        /// Evento Cmd Boton Numeral 
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void cmdBotónNumeral_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            Call call = new Call();
+            if (e.KeyChar == 13)
+            {
+                call = linPhone.GetCallInLineNullOrCall(this.LineNumber());
+                if (call == null)
+                {
+                    cmdCall_Click(sender, e);
+                    // Same as the 0 button: focus returns here so a second Enter hangs up.
+                    cmdBotónNumeral.Focus();
+                }
+                else
+                {
+                    cmdHangUp_Click(sender, e);
+                }
+
+
+            }
+
+
+        }
+
+        /// <summary>
+        /// Evento Preview Key Down para los botónes del Keypad
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void cmdBotón1_PreviewKeyDown(object sender, System.Windows.Forms.PreviewKeyDownEventArgs e)
+        {
+            // Marks the key as an input key so the form's dialog-key handling (Tab, arrows, Enter)
+            // does not consume it first and the button's own key events receive it. The same
+            // applies to every keypad button below.
+            e.IsInputKey = true;
+        }
+        private void cmdBotón2_PreviewKeyDown(object sender, System.Windows.Forms.PreviewKeyDownEventArgs e)
+        {
+            e.IsInputKey = true;
+        }
+
+        private void cmdBotón3_PreviewKeyDown(object sender, System.Windows.Forms.PreviewKeyDownEventArgs e)
+        {
+            e.IsInputKey = true;
+        }
+
+        private void cmdBotón4_PreviewKeyDown(object sender, System.Windows.Forms.PreviewKeyDownEventArgs e)
+        {
+            e.IsInputKey = true;
+        }
+
+        private void cmdBotón5_PreviewKeyDown(object sender, System.Windows.Forms.PreviewKeyDownEventArgs e)
+        {
+            e.IsInputKey = true;
+        }
+
+        private void cmdBotón6_PreviewKeyDown(object sender, System.Windows.Forms.PreviewKeyDownEventArgs e)
+        {
+            e.IsInputKey = true;
+        }
+
+        private void cmdBotón7_PreviewKeyDown(object sender, System.Windows.Forms.PreviewKeyDownEventArgs e)
+        {
+            e.IsInputKey = true;
+        }
+
+        private void cmdBotón8_PreviewKeyDown(object sender, System.Windows.Forms.PreviewKeyDownEventArgs e)
+        {
+            e.IsInputKey = true;
+        }
+
+        private void cmdBotón9_PreviewKeyDown(object sender, System.Windows.Forms.PreviewKeyDownEventArgs e)
+        {
+            e.IsInputKey = true;
+        }
+
+
+        private void cmdBotónAsterísco_PreviewKeyDown(object sender, System.Windows.Forms.PreviewKeyDownEventArgs e)
+        {
+            e.IsInputKey = true;
+        }
+
+        private void cmdBotón0_PreviewKeyDown(object sender, System.Windows.Forms.PreviewKeyDownEventArgs e)
+        {
+            e.IsInputKey = true;
+        }
+
+        private void cmdBotónNumeral_PreviewKeyDown(object sender, System.Windows.Forms.PreviewKeyDownEventArgs e)
+        {
+            e.IsInputKey = true;
+        }
+
+        private void timerIsResgistrered_Tick(object sender, EventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// Devuelve los speakers disponibles
+        /// </summary>
+        /// <returns></returns>
+        public List<Devices> GetAvailablesSpeakers()
+        {
+            return linPhone.GetAvailableSpeakers();
+        }
+
+
+        /// <summary>
+        /// Devuelve los micrófonos disponibles
+        /// </summary>
+        /// <returns></returns>
+        public List<Devices> GetAvailableMicrophones()
+        {
+            return linPhone.GetAvailableMicrophones();
+        }
+
+        /// <summary>
+        /// Seleccionar el speaker activo
+        /// </summary>
+        /// <param name="deviceId"></param>
+        public void SetSpeakers(string deviceId)
+        {
+            linPhone.SetSpeakers(deviceId);
+        }
+
+        /// <summary>
+        /// Seleccionar el micrófono activo
+        /// </summary>
+        /// <param name="deviceId"></param>
+        public void SetCaptureDevice(string deviceId)
+        {
+            linPhone.SetCaptureDevice(deviceId);
+        }
+
+        /// <summary>
+        /// Devolver el Micrófono seleccionado por el usuario.
+        /// </summary>
+        /// <returns></returns>
+        public Devices GetSelectedMicrophone()
+        {
+            return linPhone.GetSelectedMicrophone();
+        }
+
+        /// <summary>
+        /// Devolver el Speaker seleccionado por el usuario.
+        /// </summary>
+        /// <returns></returns>
+        public Devices GetSelectedSpeaker()
+        {
+            return linPhone.GetSelectedSpeaker();
+        }
+
+        /// <summary>
+        /// Event click of the cmdVideoCall (VideoCall Button)
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void cmdVideoCall_Click(object sender, EventArgs e)
+        {
+            // The video flag and menu checks change even when there is no call. Video is only
+            // attached to a call when one exists on the current line.
+            if (!videoCallActive)
+            {
+                cmdVideoCall.Image = Properties.Resources.videocall_ON_14;
+                videoCallActive = true;
+                enabledToolStripMenuItem1.Checked = true; 
+                disabledToolStripMenuItem.Checked = false;
+
+                if (linPhone.GetCallInLineNullOrCall(this.LineNumber()) != null)
+                {
+                    // Both window handles come from the video window, so the library draws local
+                    // and remote video into it.
+                    IntPtr localWindow = videoDestination.DevolverHandleSource();
+                    IntPtr remoteWindow = videoDestination.DevolverHandleDestination();
+                    linPhone.ActivateVideoInCall(this.LineNumber(), localWindow, remoteWindow);
+                    // With this form as owner, the video window stays in front of the phone and
+                    // minimizes with it.
+                    videoDestination.Owner = this;
+                    videoDestination.Show();
+
+                }
+
+
+
+
+            }
+            else
+            {
+                if (videoCallActive)
+                {
+                    cmdVideoCall.Image = Properties.Resources.videocall_OFF_14;
+                    videoCallActive = false;
+                    enabledToolStripMenuItem1.Checked = false;
+                    disabledToolStripMenuItem.Checked = true;
+                    // Turning video off always asks the library to stop video on the current line,
+                    // whether or not a call is active.
+                    linPhone.DesactivateVideoInCall(this.LineNumber());
+                    videoDestination.Owner = this;
+                    videoDestination.Visible = false;
+
+
+                }
+
+
+            }
+
+
+
+
+        }
+
+        /// <summary>
+        /// Event tick of the timer (timerReconnectIfDisconnect)
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void timerReconnectIfDisconnect_Tick(object sender, EventArgs e)
+        {
+
+            // Polled by the timer. BanderaReconexion is 1 while an outage alert has been shown and
+            // 0 otherwise, so each outage shows the alert only once.
+            if (NetworkInterface.GetIsNetworkAvailable() )
+            {
+                // Verify if the messagealert was showed
+                if (BanderaReconexion == 1 && banderaMessageAlert == 0)
+                {
+                    // The alert is closed automatically only while banderaMessageAlert is 0.
+                    alerta.Close();
+                }
+                // Reset so that a later outage shows the alert again.
+                BanderaReconexion = 0;
+            }
+            else
+            {
+                if (BanderaReconexion == 0)
+                {
+                    alerta.Language = this.Language;
+                    // Set before ShowDialog because the dialog is modal and timer ticks still run
+                    // while it is open. Setting it afterwards would let a tick try to show the
+                    // open alert again.
+                    BanderaReconexion = 1;
+                    alerta.FrmTelephon = this;
+                    alerta.ShowDialog();
+                }
+            }
+
+        }
+
+        /// <summary>
+        /// Reportes de las llamadas de los usuarios disponibles
+        /// </summary>
+        /// <returns></returns>
+        public List<CallLog> ResportsCall()
+        {
+            return linPhone.ReportsCall();
+        }
+
+
+        /// <summary>
+        /// Reports of Calls
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void registToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// Llamar de nuevo al número del historial
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        public void ReCallOfLogs(object sender, EventArgs e)
+        {
+            txtPanel.Text = UriRegLogs;
+            // Puts the caret after the number so further keypad input is appended.
+            txtPanel.SelectionStart = txtPanel.TextLength;
+            cmdCall_Click(sender, e);
+        }
+
+        /// <summary>
+        /// CallDetails of Calls
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void callDetailsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+
+            // Only entries whose local user name matches the signed-in user's label are shown.
+            List<CallLog> reports = linPhone.ReportsCall().FindAll(x => x.UserNameLocal == lblUserNameSIP.Text);
+            callReg = new RegCall(reports);
+            callReg.Telehpone = this;
+            callReg.Language = language;
+            callReg.ShowDialog();
+        }
+
+        /// <summary>
+        /// Event   that enabled or disabled for showing the  logs 
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void enableToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (enableLogsToolStripMenuItem.Checked == true)
+            {
+                // The value is stored as the string "0" or "1" under the current user's key. The
+                // check mark is kept in step with it.
+                Registry.SetValue(@"HKEY_CURRENT_USER\Software\Bradefen\BradefenSoftphone", "enabledLogs", Convert.ToString(0));
+                enableLogsToolStripMenuItem.Checked = false;
+            }
+            else
+            {
+                if (enableLogsToolStripMenuItem.Checked == false)
+                {
+                    Registry.SetValue(@"HKEY_CURRENT_USER\Software\Bradefen\BradefenSoftphone", "enabledLogs", Convert.ToString(1));
+                    enableLogsToolStripMenuItem.Checked = true;
+                }
+            }
+
+
+        }
+
+        /// <summary>
+        /// Evento que desactiva las opciones que dependen de una llamada activa.
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void timerSignOff_Tick(object sender, EventArgs e)
+        {
+
+            // Polled by the timer. Sign-out and exit are disabled while a call is in progress and
+            // enabled again once no call remains.
+            var isCallInLine = linPhone.GetIsCallInLine();
+
+            if (isCallInLine)
+            {
+
+                cerrarSesionToolStripMenuItem.Enabled = false;
+                exitToolStripMenuItem.Enabled = false;
+            }
+            else
+            {
+                cerrarSesionToolStripMenuItem.Enabled = true;
+                exitToolStripMenuItem.Enabled = true;
+            }
+
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+
+    }
+}
