@@ -1,6 +1,5 @@
 using System;
 using sipdotnet;
-using SoftPhone.Datos;
 
 namespace SoftPhone
 {

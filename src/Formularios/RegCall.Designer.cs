@@ -38,7 +38,7 @@ namespace SoftPhone.Formularios
             // 
             // imageListCall
             // 
-            this.imageListCall.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageListCall.ImageStream")));
+            this.imageListCall.Images.AddRange(new System.Drawing.Image[] { Properties.Resources.ic_call_made_black_18dp, Properties.Resources.ic_call_missed_black_18dp, Properties.Resources.ic_call_received_black_18dp });
             this.imageListCall.TransparentColor = System.Drawing.Color.Transparent;
             this.imageListCall.Images.SetKeyName(0, "ic_call_made_black_18dp.png");
             this.imageListCall.Images.SetKeyName(1, "ic_call_missed_black_18dp.png");

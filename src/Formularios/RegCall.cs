@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using sipdotnet;
 using SoftPhone;
-using SoftPhone.Clases;
 using LinphoneWrapper.Enums;
 
 namespace SoftPhone.Formularios

@@ -6,7 +6,6 @@ using System.Windows;
 using Microsoft.Win32;
 using System.Media;
 using SoftPhone.Properties;
-using SoftPhone.Clases;
 using NAudio.Wave;
 using System.Collections;
 using System.Runtime.Remoting.Channels;

@@ -266,7 +266,7 @@ namespace SoftPhone.Formularios
             if (NetworkInterface.GetIsNetworkAvailable() )
             {
                 // Verify if the messagealert was showed
-                if (BanderaReconexion == 1 && banderaMessageAlert == 0)
+                if (BanderaReconexion == 1 && bandMessageAlert == 0)
                 {
                     // The alert is closed automatically only while banderaMessageAlert is 0.
                     alerta.Close();

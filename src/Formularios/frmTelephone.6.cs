@@ -1,10 +1,5 @@
-using RenteLin.Data;
 using NAudio.CoreAudioApi;
 using sipdotnet;
-using SoftPhone.Controles;
-using SoftPhone.Datos;
-using SoftPhone.Globalization;
-using SoftPhone.UC;
 using System.Net.NetworkInformation;
 using System.Windows.Forms;
 

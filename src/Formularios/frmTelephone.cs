@@ -144,7 +144,7 @@ namespace SoftPhone.Formularios
         private System.Windows.Forms.ToolStripMenuItem englishToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem españolToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem portuguesToolStripMenuItem;
-        private System.Windows.Forms.NotifyIcon minimizarBradefen;
+        private System.Windows.Forms.NotifyIcon minimizarDenwa;
         private System.Windows.Forms.Panel panelDivisorio;
         private System.Windows.Forms.Panel panelDivisorio2;
         private System.Windows.Forms.Panel panel1;

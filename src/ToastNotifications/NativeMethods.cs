@@ -1,11 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using static ToastNotifications.ABNotifier;
-using ToastNotifications.AnimationMethods;
-using ToastNotifications.AnimationMethods.EaseIn;
-using ToastNotifications.AnimationMethods.EaseOut;
-using ToastNotifications.Models;
 
 namespace ToastNotifications
 {
