@@ -628,6 +628,46 @@ namespace SoftPhone.Formularios
 		}
 
 		/// <summary>
+		/// Tells the user that ignore-calls and do-not-disturb cannot be turned on while
+		/// auto-answer is on.
+		/// </summary>
+		private void PleaseIgnoreCallORDontDisturb()
+		{
+			switch (Language)
+			{
+			case 0:
+				MessageBox.Show("Turn auto-answer off first: it cannot be on together with ignore calls or do not disturb.", Recursos_Localizables.en_res.txtAutoAnswer);
+				break;
+			case 1:
+				MessageBox.Show("Desactive primero la respuesta automática: no puede estar activa junto con ignorar llamadas o no molestar.", Recursos_Localizables.es_res.txtAutoAnswer);
+				break;
+			case 2:
+				MessageBox.Show("Desative primeiro a resposta automática: ela não pode estar ativa junto com ignorar chamadas ou não incomodar.", Recursos_Localizables.pt_res.txtAutoAnswer);
+				break;
+			}
+		}
+
+		/// <summary>
+		/// Tells the user that auto-answer cannot be turned on while ignore-calls or
+		/// do-not-disturb is on.
+		/// </summary>
+		private void PleaseAutoAnswer()
+		{
+			switch (Language)
+			{
+			case 0:
+				MessageBox.Show("Turn ignore calls and do not disturb off first: auto-answer cannot be on together with them.", Recursos_Localizables.en_res.txtAutoAnswer);
+				break;
+			case 1:
+				MessageBox.Show("Desactive primero ignorar llamadas y no molestar: la respuesta automática no puede estar activa junto con ellos.", Recursos_Localizables.es_res.txtAutoAnswer);
+				break;
+			case 2:
+				MessageBox.Show("Desative primeiro ignorar chamadas e não incomodar: a resposta automática não pode estar ativa junto com eles.", Recursos_Localizables.pt_res.txtAutoAnswer);
+				break;
+			}
+		}
+
+		/// <summary>
 		/// Each dial key adds its character to the panel, plays its tone, and sends it as a touch
 		/// tone. The tone is sent only when the selected line holds an active call. Otherwise the
 		/// digit just builds up the number to dial.
@@ -733,6 +773,249 @@ namespace SoftPhone.Formularios
 					linPhone.SendDTMF(callInLine, numero);
 				});
 			}
+		}
+
+		/// <summary>
+		/// The call on a line, or an empty Call (GetTo() null) when the line has none.
+		/// </summary>
+		private sipdotnet.Call GetCallInLine(int line)
+		{
+			return linPhone.GetUserCallInLine(line);
+		}
+
+		// The ring or ringback playing in a loop, and the sound it plays (see SoundId).
+		private SoundPlayer loopingSound;
+		private IntPtr loopingSoundId;
+
+		/// <summary>
+		/// Plays a sound of the resources. The ring and the ringback loop until KeySoundEnd is
+		/// given the same sound; any other sound (the key tones) plays once.
+		/// </summary>
+		private void KeySound(System.IO.UnmanagedMemoryStream sound)
+		{
+			// A stream may have been read before, so it is played from its start.
+			sound.Position = 0;
+			IntPtr id = SoundId(sound);
+			if (id == SoundId(Properties.Resources.telephone_ring_4) || id == SoundId(Properties.Resources.phone_calling_1))
+			{
+				if (loopingSound != null)
+				{
+					loopingSound.Stop();
+				}
+				loopingSound = new SoundPlayer(sound);
+				loopingSoundId = id;
+				loopingSound.PlayLooping();
+			}
+			else
+			{
+				new SoundPlayer(sound).Play();
+			}
+		}
+
+		/// <summary>
+		/// Stops the ring or the ringback started by KeySound, when it is the sound given.
+		/// </summary>
+		private void KeySoundEnd(System.IO.UnmanagedMemoryStream sound)
+		{
+			if (loopingSound != null && loopingSoundId == SoundId(sound))
+			{
+				loopingSound.Stop();
+				loopingSound = null;
+			}
+		}
+
+		/// <summary>
+		/// The resources hand out a new stream each time a sound is read, but always over the same
+		/// memory for the same sound, so a sound is known by the address of its data.
+		/// </summary>
+		private static unsafe IntPtr SoundId(System.IO.UnmanagedMemoryStream sound)
+		{
+			return (IntPtr)(sound.PositionPointer - sound.Position);
+		}
+
+		/// <summary>
+		/// Dials the number of the panel on the selected line. While a call is paused for a
+		/// transfer, the number is the consultation call, placed on the same line.
+		/// </summary>
+		private void cmdCall_Click(object sender, EventArgs e)
+		{
+			if (txtPanel.Text.Trim() == string.Empty)
+			{
+				return;
+			}
+			if (transfer[0] && !transfer[1])
+			{
+				transfer[1] = true;
+			}
+			else if (linPhone.GetCallInLineNullOrCall(LineNumber()) != null)
+			{
+				return;
+			}
+			linPhone.MakeCall(txtPanel.Text.Trim(), LineNumber(), Codecs, VideoCodecs, videoDestination.DevolverHandleSource(), videoDestination.DevolverHandleDestination(), videoCallActive);
+		}
+
+		private void cmdHangUp_Click(object sender, EventArgs e)
+		{
+			HangUp(LineNumber());
+		}
+
+		private void cmdAnswer_Click(object sender, EventArgs e)
+		{
+			AcceptCall(LineNumber());
+		}
+
+		private void cmdReject_Click(object sender, EventArgs e)
+		{
+			RejectCall(LineNumber());
+		}
+
+		private void cmdPauseCall_Click(object sender, EventArgs e)
+		{
+			linPhone.PauseCall(LineNumber());
+		}
+
+		private void cmdResumeCall_Click(object sender, EventArgs e)
+		{
+			linPhone.ResumeCall(LineNumber());
+		}
+
+		/// <summary>
+		/// The first press pauses the call and lets the user dial the target: either a
+		/// consultation call with the call button, or only the number. The second press
+		/// transfers the call to the consultation call, or sends it to the number typed.
+		/// </summary>
+		private void cmdRedirectCall_Click(object sender, EventArgs e)
+		{
+			if (!transfer[0])
+			{
+				linPhone.PauseCall(LineNumber());
+				transfer[0] = true;
+				cmdCancTransfer.Visible = true;
+				cmdHangUp.Visible = false;
+				cmdCall.Visible = true;
+				switch (Language)
+				{
+				case 0:
+					lblContact.Text = Recursos_Localizables.en_res.txtTransfer;
+					break;
+				case 1:
+					lblContact.Text = Recursos_Localizables.es_res.txtTransfer;
+					break;
+				case 2:
+					lblContact.Text = Recursos_Localizables.pt_res.txtTransfer;
+					break;
+				}
+				lblUserName.Text = string.Empty;
+				txtPanel.ReadOnly = false;
+				txtPanel.Text = string.Empty;
+				txtPanel.Focus();
+			}
+			else if (transfer[1])
+			{
+				linPhone.TransferCall();
+			}
+			else if (txtPanel.Text.Trim() != string.Empty)
+			{
+				linPhone.RedirectCall(txtPanel.Text.Trim(), LineNumber());
+			}
+		}
+
+		/// <summary>
+		/// Cancels a transfer. A consultation call is ended, and ShowEndCall then shows the first
+		/// call paused and clears the transfer flags; without one the first call is resumed.
+		/// </summary>
+		private void cmdCancTransfer_Click(object sender, EventArgs e)
+		{
+			if (transfer[1])
+			{
+				linPhone.FinishLastCallWhenCancelTrasnfer();
+				return;
+			}
+			linPhone.ResumeCall(LineNumber());
+			transfer[0] = false;
+			cmdCancTransfer.Visible = false;
+			cmdCall.Visible = false;
+			cmdHangUp.Visible = true;
+		}
+
+		/// <summary>
+		/// Joins the calls of all lines into one conference; the other line buttons stay disabled
+		/// until it ends.
+		/// </summary>
+		private void cmdConference_Click(object sender, EventArgs e)
+		{
+			isConference = true;
+			lineConference = LineNumber();
+			linPhone.IsConference = isConference;
+			linPhone.MakeConference(LineNumber());
+			DisbleOtherLines(LineNumber());
+			cmdConference.Image = Properties.Resources.Conference_OFF_20;
+			cmdConference.Enabled = false;
+		}
+
+		private void cmdMicEnabled_Click(object sender, EventArgs e)
+		{
+			DisableMic(LineNumber());
+		}
+
+		private void cmdMicDisabled_Click(object sender, EventArgs e)
+		{
+			EnableMic(LineNumber());
+		}
+
+		/// <summary>
+		/// Answers the call ringing on a line (the answer button, the toast or auto-answer).
+		/// </summary>
+		public void AcceptCall(int lineNumber)
+		{
+			KeySoundEnd(Properties.Resources.telephone_ring_4);
+			linPhone.ReceiveCall(lineNumber, Codecs, VideoCodecs, videoDestination.DevolverHandleSource(), videoDestination.DevolverHandleDestination(), videoCallActive);
+		}
+
+		public void RejectCall(int lineNumber)
+		{
+			KeySoundEnd(Properties.Resources.telephone_ring_4);
+			linPhone.RejectCall(lineNumber);
+		}
+
+		/// <summary>
+		/// Hangs up the call of a line, or the whole conference while there is one.
+		/// </summary>
+		public void HangUp(int lineNumber)
+		{
+			if (isConference)
+			{
+				linPhone.FinishConeferece();
+			}
+			else
+			{
+				linPhone.HangUp(lineNumber);
+			}
+		}
+
+		public void EnableMic(int lineNumber)
+		{
+			linPhone.MuteMic(true, lineNumber);
+			ShowMicButtons();
+		}
+
+		public void DisableMic(int lineNumber)
+		{
+			linPhone.MuteMic(false, lineNumber);
+			ShowMicButtons();
+		}
+
+		/// <summary>
+		/// Shows the mic button of the microphone's state: cmdMicEnabled while it is on,
+		/// cmdMicDisabled while it is muted; either one switches it.
+		/// </summary>
+		private void ShowMicButtons()
+		{
+			bool micEnabled = linPhone.IsMicEnabled();
+			cmdMicEnabled.Visible = micEnabled;
+			cmdMicEnabled.Enabled = micEnabled;
+			cmdMicDisabled.Visible = !micEnabled;
+			cmdMicDisabled.Enabled = !micEnabled;
 		}
 	}
 }

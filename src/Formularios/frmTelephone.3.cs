@@ -326,6 +326,21 @@ namespace SoftPhone.Formularios
 
         #endregion ToolTips
 
+        /// <summary>
+        /// Shows the call quality as stars: the first ones lit, the rest off, or none at all when
+        /// visible is false. The colours show the rating as well as the images.
+        /// </summary>
+        private void ShowCallQuality(int stars, bool visible)
+        {
+            PictureBox[] picStars = { picStar1, picStar2, picStar3, picStar4, picStar5 };
+            for (int i = 0; i < picStars.Length; i++)
+            {
+                picStars[i].Image = i < stars ? Properties.Resources.Calidad_llamada_ON_12 : Properties.Resources.Calidad_llamada_OFF_12;
+                picStars[i].BackColor = i < stars ? Color.Gold : Color.LightGray;
+                picStars[i].Visible = visible;
+            }
+        }
+
         #region Language
         /// <summary>
         /// Each language handler relabels the menu and line buttons, stores the language, rebuilds

@@ -747,6 +747,326 @@ namespace SoftPhone.Formularios
             }));
         }
 
+        /// <summary>
+        /// Handles a call coming in while no other line has one. Do-not-disturb rejects it at once
+        /// and auto-answer answers it; with ignore-calls it neither rings nor shows, and the caller
+        /// rings until giving up. Otherwise its line is selected, it rings, and its toast shows.
+        /// </summary>
+        public void ShowIncomingCallEvent(object sender, sipdotnet.Call e)
+        {
+            txtPanel.BeginInvoke(new Action(() =>
+            {
+                if (IncomingCallHandledBySettings(e))
+                {
+                    return;
+                }
+
+                SelectLine(e.GetCallLine());
+                ShowCallInPanel(e, "Incoming Call", "Llamada entrante", "Chamada de entrada");
+
+                cmdAnswer.Visible = true;
+                cmdReject.Visible = true;
+                cmdCall.Visible = false;
+                cmdHangUp.Visible = false;
+                KeySound(Resources.telephone_ring_4);
+                ShowToast(e);
+            }));
+        }
+
+        /// <summary>
+        /// Handles a call coming in while another line has one: its line turns red and keeps the
+        /// caller in lstIncomingCall, so clicking the line shows it, and its toast shows. The
+        /// settings act as for ShowIncomingCallEvent.
+        /// </summary>
+        public void ControlIncommingCall(object sender, sipdotnet.Call e)
+        {
+            txtPanel.BeginInvoke(new Action(() =>
+            {
+                if (IncomingCallHandledBySettings(e))
+                {
+                    return;
+                }
+
+                lstIncomingCall[e.GetCallLine()] = new string[] { e.GetUsername(), e.GetdisplayName() ?? string.Empty };
+                LineButton(e.GetCallLine()).BackColor = System.Drawing.Color.Red;
+                ShowLineLed(e.GetCallLine(), true);
+                ShowToast(e);
+            }));
+        }
+
+        /// <summary>
+        /// Handles an outgoing call: "Calling" with the ringback until it is answered or ends.
+        /// </summary>
+        public void ShowOutgoingCall(object sender, sipdotnet.Call e)
+        {
+            txtPanel.BeginInvoke(new Action(() =>
+            {
+                ShowCallInPanel(e, "Calling", "Llamando", "Chamada");
+
+                cmdAnswer.Visible = false;
+                cmdReject.Visible = false;
+                cmdCall.Visible = false;
+                cmdHangUp.Visible = true;
+                KeySound(Resources.phone_calling_1);
+            }));
+        }
+
+        /// <summary>
+        /// Handles a call answered on either side. ControlActiveCall has selected its line just
+        /// before, so the display shows it as the active call, with its duration and quality.
+        /// </summary>
+        public void ShowConnectedCall(object sender, sipdotnet.Call e)
+        {
+            txtPanel.BeginInvoke(new Action(() =>
+            {
+                KeySoundEnd(Resources.phone_calling_1);
+                KeySoundEnd(Resources.telephone_ring_4);
+                HideToast(e.GetCallLine());
+                ShowCallInPanel(e, "Active Call", "Llamada Activa", "Chamada Ativa");
+
+                cmdAnswer.Visible = false;
+                cmdReject.Visible = false;
+                cmdCall.Visible = false;
+                cmdHangUp.Visible = true;
+                ShowMicButtons();
+                cmdPauseCall.Image = Resources.Pause_Call_ON_20;
+                cmdPauseCall.Enabled = true;
+                cmdPauseCall.Visible = true;
+                cmdResumeCall.Visible = false;
+                cmdRedirectCall.Image = Resources.Dial_Call_ON_20;
+                cmdRedirectCall.Enabled = true;
+                ShowConferenceButton(e);
+                cmdVideoCall.Visible = true;
+                timerCallDuration.Enabled = true;
+                timerCallQuality.Enabled = true;
+
+                if (linPhone.isVideoEnabledInCall(e))
+                {
+                    videoDestination.Text = e.GetdisplayName() ?? e.GetUsername();
+                    videoDestination.FrmTelephone = frmtelephone;
+                    videoDestination.LineNumber = e.GetCallLine();
+                    videoDestination.Show();
+                    cmdVideoCall.Image = Resources.videocall_ON_14;
+                }
+            }));
+        }
+
+        /// <summary>
+        /// Handles a call paused on either side. Only the shown line is redrawn, and not while a
+        /// transfer lets the user dial the target in the panel.
+        /// </summary>
+        public void ShowPauseCall(object sender, sipdotnet.Call e)
+        {
+            txtPanel.BeginInvoke(new Action(() =>
+            {
+                if (e.GetCallLine() != LineNumber() || transfer[0])
+                {
+                    return;
+                }
+
+                ShowCallInPanel(e, "Pause Call", "Llamada Pausada", "Chamada Pausa");
+
+                timerCallDuration.Enabled = false;
+                timerCallQuality.Enabled = false;
+                cmdCall.Visible = false;
+                cmdHangUp.Visible = true;
+                cmdPauseCall.Visible = false;
+                cmdResumeCall.Image = Resources.Play_Call_ON_20;
+                cmdResumeCall.Enabled = true;
+                cmdResumeCall.Visible = true;
+                ShowConferenceButton(e);
+            }));
+        }
+
+        /// <summary>
+        /// Shows the voice-mail indicator while messages wait; the count is in its tooltip.
+        /// </summary>
+        public void MessageVoiceMail(object sender, int e)
+        {
+            txtPanel.BeginInvoke(new Action(() =>
+            {
+                pbVoiceMessage.Image = Resources.voicemail_ON_14;
+                pbVoiceMessage.Visible = e > 0;
+                switch (Language)
+                {
+                    case 0:
+                        toolTip1.SetToolTip(pbVoiceMessage, Recursos_Localizables.en_res.txtMessage + ": " + e);
+                        break;
+                    case 1:
+                        toolTip1.SetToolTip(pbVoiceMessage, Recursos_Localizables.es_res.txtMessage + ": " + e);
+                        break;
+                    case 2:
+                        toolTip1.SetToolTip(pbVoiceMessage, Recursos_Localizables.pt_res.txtMessage + ": " + e);
+                        break;
+                }
+            }));
+        }
+
+        /// <summary>
+        /// A line became free: its button goes back to idle unless it is the selected one, and its
+        /// LED goes off.
+        /// </summary>
+        public void ControlFreeLine(object sender, int e)
+        {
+            txtPanel.BeginInvoke(new Action(() =>
+            {
+                if (LineButton(e).BackColor != System.Drawing.Color.FromArgb(188, 218, 156))
+                {
+                    LineButton(e).BackColor = System.Drawing.Color.FromArgb(216, 233, 197);
+                    LineButton(e).FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(216, 233, 197);
+                }
+                lstIncomingCall[e] = null;
+                ShowLineLed(e, false);
+            }));
+        }
+
+        /// <summary>
+        /// The call of a line became active: that line is selected.
+        /// </summary>
+        public void ControlActiveCall(object sender, int e)
+        {
+            txtPanel.BeginInvoke(new Action(() =>
+            {
+                SelectLine(e);
+            }));
+        }
+
+        /// <summary>
+        /// Applies do-not-disturb (reject), ignore-calls (leave it ringing unseen) and auto-answer
+        /// to a call coming in, and tells whether one of them took it.
+        /// </summary>
+        private bool IncomingCallHandledBySettings(sipdotnet.Call call)
+        {
+            if (dontDisturb)
+            {
+                linPhone.RejectCall(call.GetCallLine());
+                return true;
+            }
+            if (ignoreCall)
+            {
+                return true;
+            }
+            if (autoanswer)
+            {
+                AcceptCall(call.GetCallLine());
+                return true;
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// Writes a call on the display in the current language (the state, the number and the
+        /// name) and lights its line's LED. The panel stays read-only while the call lasts, and a
+        /// clearing still pending from an ended call is dropped.
+        /// </summary>
+        private void ShowCallInPanel(sipdotnet.Call call, string english, string spanish, string portuguese)
+        {
+            switch (Language)
+            {
+                case 0:
+                    lblContact.Text = english;
+                    break;
+                case 1:
+                    lblContact.Text = spanish;
+                    break;
+                case 2:
+                    lblContact.Text = portuguese;
+                    break;
+            }
+            txtPanel.Text = call.GetUsername();
+            lblUserName.Text = call.GetdisplayName();
+            txtPanel.SelectionStart = txtPanel.TextLength;
+            txtPanel.ReadOnly = true;
+            limpiar = false;
+            timerCleaning.Enabled = false;
+            ShowLineLed(call.GetCallLine(), true);
+        }
+
+        /// <summary>
+        /// Conference is offered while another line has a call too, unless the call is already in
+        /// the conference.
+        /// </summary>
+        private void ShowConferenceButton(sipdotnet.Call call)
+        {
+            bool otherCall = false;
+            for (int i = 0; i < 4; i++)
+            {
+                if (i != call.GetCallLine() && linPhone.GetCallInLineNullOrCall(i) != null)
+                {
+                    otherCall = true;
+                }
+            }
+            cmdConference.Enabled = otherCall && !call.IsConference();
+            cmdConference.Image = cmdConference.Enabled ? Resources.Conference_ON_20 : Resources.Conference_OFF_20;
+        }
+
+        /// <summary>
+        /// Selects a line (0 to 3) as a click on its button does.
+        /// </summary>
+        private void SelectLine(int line)
+        {
+            switch (line)
+            {
+                case 0:
+                    ActiveLine1();
+                    break;
+                case 1:
+                    ActiveLine2();
+                    break;
+                case 2:
+                    ActiveLine3();
+                    break;
+                case 3:
+                    ActiveLine4();
+                    break;
+            }
+        }
+
+        private Button LineButton(int line)
+        {
+            return new Button[] { cmdLinea1, cmdLinea2, cmdLinea3, cmdLinea4 }[line];
+        }
+
+        private void ShowLineLed(int line, bool visible)
+        {
+            UserControls.Buttons led = new UserControls.Buttons[] { cmdLed1, cmdLed2, cmdLed3, cmdLed4 }[line];
+            led.BackgroundImage = Resources.llamada_on;
+            led.Visible = visible;
+        }
+
+        /// <summary>
+        /// Shows the toast of a ringing call; each line has its own.
+        /// </summary>
+        private void ShowToast(sipdotnet.Call call)
+        {
+            var toast = new ToastNotifications.Notification(this, call.GetCallLine(), call.GetUsername(), call.GetdisplayName(), Language);
+            switch (call.GetCallLine())
+            {
+                case 0:
+                    toastNotification0 = toast;
+                    break;
+                case 1:
+                    toastNotification1 = toast;
+                    break;
+                case 2:
+                    toastNotification2 = toast;
+                    break;
+                case 3:
+                    toastNotification3 = toast;
+                    break;
+            }
+            toast.Show();
+        }
+
+        private void HideToast(int line)
+        {
+            var toast = new ToastNotifications.Notification[] { toastNotification0, toastNotification1, toastNotification2, toastNotification3 }[line];
+            if (toast != null && !toast.IsDisposed)
+            {
+                toast.Visible = false;
+            }
+        }
+
         public void ShowTramsferCall(object sender, EventArgs e)
         {
         }

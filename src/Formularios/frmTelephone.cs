@@ -365,7 +365,7 @@ namespace SoftPhone.Formularios
 
             InitializeComponent();
             linPhone = new LinPhone();
-            lstIncomingCall = new List<string[]>();
+            lstIncomingCall = new List<string[]> { null, null, null, null };
 
             //Instanciar los objetos
             waveOut = new WaveOut();
@@ -383,6 +383,9 @@ namespace SoftPhone.Formularios
             linePoint4 = new LinePoint();
             // Transfer holds two flags that are read and written through the Transfer property.
             transfer = new bool[2];
+            // Every audio and video codec starts enabled (a 1 marks an enabled codec).
+            Codecs = new int[] { 1, 1, 1, 1, 1, 1, 1, 1, 1, 1 };
+            VideoCodecs = new int[] { 1, 1 };
             videoDestination = new DestinationVideo();
             alerta = new MessageAlert();
 
@@ -399,7 +402,7 @@ namespace SoftPhone.Formularios
             toastNotification1 = null;
             toastNotification2 = null;
             toastNotification3 = null;
-            frmtelephone = null;
+            frmtelephone = this;
             isRed = false;
             isYellow = false;
             // The status flags start in the green and connected state before any network or
