@@ -14,6 +14,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
 using LinphoneWrapper.Enums;
 
@@ -450,10 +451,10 @@ namespace sipdotnet
                     End(c, m.Status == 603 ? null : m.Status == 404 ? "User not found" : m.Status == 488 ? "No common codec" : m.Reason);
                 }
             }
-            else if (m.CSeqMethod == "OPTIONS" && m.Status == 200 && m.CSeqNumber == c.PingCSeq)
+            else if (m.CSeqMethod == "OPTIONS" && m.Status == 200)
             {
                 c.LastPong = DateTime.UtcNow;
-                c.Rtt = (c.LastPong - c.PingSent).TotalMilliseconds;
+                if (m.CSeqNumber == c.PingCSeq) c.Rtt = (c.LastPong - c.PingSent).TotalMilliseconds;
             }
             else if (m.Status == 481) End(c, "Call lost");
         }
@@ -687,7 +688,9 @@ namespace sipdotnet
 
         void Log(string direction, string text)
         {
-            if (logs) WriteFile(LogFile, $"{DateTime.Now:yyyy-MM-dd HH:mm:ss.fff} {Account.Login} {direction} {server}\r\n{text}\r\n");
+            if (!logs) return;
+            text = Regex.Replace(text, @"^Auth: [^\r\n]*", "Auth: ***", RegexOptions.Multiline);  // no password in the log
+            WriteFile(LogFile, $"{DateTime.Now:yyyy-MM-dd HH:mm:ss.fff} {Account.Login} {direction} {server}\r\n{text}\r\n");
         }
 
         static void WriteFile(string path, string text)
