@@ -26,7 +26,17 @@ namespace sipdotnet
 
         public Account(string login, string password, string server)
         {
-            throw new NotImplementedException();
+            Login = login;
+            Password = password;
+            var s = (server ?? "").Trim();
+            int port = 5060, colon = s.LastIndexOf(':');
+            if (colon >= 0)
+            {
+                if (int.TryParse(s.Substring(colon + 1), out var p) && p > 0 && p < 65536) port = p;
+                s = s.Substring(0, colon);
+            }
+            Host = s;
+            Port = port;
         }
     }
 
