@@ -478,8 +478,17 @@ namespace SoftPhone.Formularios
 			}
 		}
 
+		/// <summary>
+		/// Minimizing hides the window and shows the tray icon, whose click brings the window
+		/// back.
+		/// </summary>
 		private void frmTelephone_Resize(object sender, EventArgs e)
 		{
+			if (base.WindowState == FormWindowState.Minimized)
+			{
+				Hide();
+				minimizarDenwa.Visible = true;
+			}
 		}
 
 		private void minimizarDenwa_DoubleClick(object sender, EventArgs e)
@@ -500,8 +509,17 @@ namespace SoftPhone.Formularios
 			}
 		}
 
+		/// <summary>
+		/// Draws the display's rounded background: a frame a little larger than panelBack, filled
+		/// with the panel's own colour, so the panel shows with rounded corners.
+		/// </summary>
 		private void frmTelephone_Paint(object sender, PaintEventArgs e)
 		{
+			e.Graphics.SmoothingMode = SmoothingMode.AntiAlias;
+			using (Pen pen = new Pen(Color.FromArgb(188, 218, 156), 2f))
+			{
+				DrawRoundedRectangle(e.Graphics, Rectangle.Inflate(panelBack.Bounds, 6, 6), 20, pen, panelBack.BackColor);
+			}
 		}
 
 		/// <summary>

@@ -532,8 +532,13 @@ namespace SoftPhone.Formularios
                 this.txtPanel.Text = string.Empty;
             }
         }
+        /// <summary>
+        /// The bar runs from 0 to its maximum, and the key tones play at that share of full
+        /// volume.
+        /// </summary>
         private void trackBarVolume_ValueChanged(object sender, EventArgs e)
         {
+            waveOut.Volume = (float)trackBarVolume.Value / trackBarVolume.Maximum;
         }
         /// <summary>
         /// Opens the codec dialog modally in the current language and passes this form as its
@@ -551,6 +556,24 @@ namespace SoftPhone.Formularios
         {
             frmEmail frmEmail = new frmEmail(this.language);
             frmEmail.ShowDialog();
+        }
+        /// <summary>
+        /// Shows the version of the program in the current language.
+        /// </summary>
+        private void aboutBradefenToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            switch (this.language)
+            {
+                case (int)Resources.Languages.english:
+                    MessageBox.Show(this, Recursos_Localizables.en_res.txtVersion + " " + v, Recursos_Localizables.en_res.txtAboutUs);
+                    break;
+                case (int)Resources.Languages.spanish:
+                    MessageBox.Show(this, Recursos_Localizables.es_res.txtVersion + " " + v, Recursos_Localizables.es_res.txtAboutUs);
+                    break;
+                case (int)Resources.Languages.portuguese:
+                    MessageBox.Show(this, Recursos_Localizables.pt_res.txtVersion + " " + v, Recursos_Localizables.pt_res.txtAboutUs);
+                    break;
+            }
         }
     }
 }

@@ -135,8 +135,36 @@ namespace SoftPhone.Formularios
             e.IsInputKey = true;
         }
 
+        /// <summary>
+        /// Polled by the timer while signed in. The registration indicator is green while the
+        /// engine is registered and red while it is not. The flags keep the image from being set
+        /// again on every tick; the colour behind the image shows the state as well.
+        /// </summary>
         private void timerIsResgistrered_Tick(object sender, EventArgs e)
         {
+            if (linPhone.isRegistrered())
+            {
+                if (!isConnected)
+                {
+                    picQoS.Image = Properties.Resources.red_verde;
+                    picQoS.BackColor = Color.LimeGreen;
+                    isGreen = true;
+                    isYellow = false;
+                    isRed = false;
+                    isConnected = true;
+                    isNotConnected = false;
+                }
+            }
+            else if (!isNotConnected)
+            {
+                picQoS.Image = Properties.Resources.red_rojo;
+                picQoS.BackColor = Color.Red;
+                isGreen = false;
+                isYellow = false;
+                isRed = true;
+                isConnected = false;
+                isNotConnected = true;
+            }
         }
 
         /// <summary>
@@ -362,6 +390,122 @@ namespace SoftPhone.Formularios
             }
 
 
+        }
+
+        /// <summary>
+        /// Inicia sesión con las credenciales del login
+        /// </summary>
+        public void Login()
+        {
+            // The saved language is applied through its menu handler, so the menus, the line
+            // buttons, the tooltips and the check marks all follow it.
+            switch (Language)
+            {
+                case 0:
+                    englishToolStripMenuItem1_Click(this, EventArgs.Empty);
+                    break;
+                case 1:
+                    españolToolStripMenuItem1_Click(this, EventArgs.Empty);
+                    break;
+                case 2:
+                    portuguesToolStripMenuItem1_Click(this, EventArgs.Empty);
+                    break;
+            }
+
+            // The logs setting is the "0" or "1" saved by its menu item; nothing saved means
+            // disabled.
+            bool enabledLogs = Convert.ToInt32(Registry.GetValue(@"HKEY_CURRENT_USER\Software\Bradefen\BradefenSoftphone", "enabledLogs", "0")) == 1;
+            enableLogsToolStripMenuItem.Checked = enabledLogs;
+
+            // The engine answers on its own thread while the window is still hidden, so the
+            // window's handle is made now for BeginInvoke to marshal the answer.
+            CreateHandle();
+            linPhone.Login(UserName, Password, IPServidor, enabledLogs);
+        }
+
+        /// <summary>
+        /// Evento de conexión: el servidor aceptó el registro
+        /// </summary>
+        public void LoginEventConnected(object sender, EventArgs e)
+        {
+            // isExit is set once the window signs out or exits, after which engine events are
+            // left alone.
+            if (isExit)
+                return;
+
+            this.BeginInvoke(new Action(() =>
+            {
+                // The engine also reports a registration that came back after it was lost. Only
+                // the first one opens the window; the registration indicator follows the rest.
+                if (isLogin)
+                    return;
+
+                isLogin = true;
+                lblUserNameSIP.Text = SipUserName;
+                FrmLogin.Hide();
+                this.Show();
+
+                timerIsResgistrered.Enabled = true;
+                timerReconnectIfDisconnect.Enabled = true;
+                timerSignOff.Enabled = true;
+                timerNetworkReachable.Enabled = true;
+            }));
+        }
+
+        /// <summary>
+        /// Evento de desconexión: el servidor rechazó el registro o no respondió
+        /// </summary>
+        public void LoginEventDisconnected(object sender, EventArgs e)
+        {
+            if (isExit)
+                return;
+
+            this.BeginInvoke(new Action(() =>
+            {
+                // Once signed in, a lost registration only turns the indicator red.
+                if (isLogin || isExit)
+                    return;
+
+                // The attempt is over: the engine stops trying, the user stays at the login window
+                // with the message, and this window, never shown, is discarded.
+                isExit = true;
+                linPhone.LoginOff();
+                switch (Language)
+                {
+                    case 0:
+                        MessageBox.Show(FrmLogin, Recursos_Localizables.en_res.txtNoConnection, Recursos_Localizables.en_res.frmLoginWindowsTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        break;
+                    case 1:
+                        MessageBox.Show(FrmLogin, Recursos_Localizables.es_res.txtNoConnection, Recursos_Localizables.es_res.WindowsTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        break;
+                    case 2:
+                        MessageBox.Show(FrmLogin, Recursos_Localizables.pt_res.txtNoConnection, Recursos_Localizables.pt_res.frmLoginTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        break;
+                }
+                this.Dispose();
+            }));
+        }
+
+        /// <summary>
+        /// Cierra la sesión y regresa al login
+        /// </summary>
+        private void cerrarSesionToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            isExit = true;
+            linPhone.LoginOff();
+            // The login window is shown before this one closes, so the program goes on with it.
+            FrmLogin.Show();
+            this.Close();
+        }
+
+        /// <summary>
+        /// Cierra la sesión y termina la aplicación
+        /// </summary>
+        private void exitToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            isExit = true;
+            linPhone.LoginOff();
+            Application.Exit();
         }
 
         /// <summary>

@@ -16,6 +16,15 @@ namespace SoftPhone.Formularios
         public void DisableMic(int lineNumber) { throw new NotImplementedException(); }
         private void cmdCall_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
         private void cmdHangUp_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void cmdAnswer_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void cmdReject_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void cmdPauseCall_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void cmdResumeCall_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void cmdRedirectCall_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void cmdCancTransfer_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void cmdConference_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void cmdMicEnabled_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
+        private void cmdMicDisabled_Click(object sender, EventArgs e) { throw new NotImplementedException(); }
         public void ShowIncomingCallEvent(object sender, Call e) { throw new NotImplementedException(); }
         public void ShowOutgoingCall(object sender, Call e) { throw new NotImplementedException(); }
         public void ShowConnectedCall(object sender, Call e) { throw new NotImplementedException(); }

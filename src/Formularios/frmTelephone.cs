@@ -456,6 +456,56 @@ namespace SoftPhone.Formularios
             linPhone.StateFreeLineEvent += ControlFreeLine;
             //Eventos de cambio de línea activa
             linPhone.ChangeActiveLineEvent += ControlActiveCall;
+
+            //Controles de posición
+            // Call and hang-up share the middle of the row under the keypad, with answer and
+            // reject at its sides; only call shows until a call changes them. They are placed
+            // from the keypad's columns, which the designer has already scaled.
+            cmdCall.BackgroundImage = Properties.Resources.Call_Button;
+            cmdHangUp.BackgroundImage = Properties.Resources.End_Call_Button;
+            cmdAnswer.BackgroundImage = Properties.Resources.atender_el_icono_;
+            cmdReject.BackgroundImage = Properties.Resources.colgar_el_icono_;
+            cmdCall.Text = "Call";
+            cmdHangUp.Text = "Hang up";
+            cmdAnswer.Text = "Answer";
+            cmdReject.Text = "Reject";
+            int roundTop = (cmdBotón0.Bottom + panelDivisorio2.Top - 56) / 2;
+            cmdCall.Location = new System.Drawing.Point(cmdBotón0.Left + (cmdBotón0.Width - 56) / 2, roundTop);
+            cmdHangUp.Location = cmdCall.Location;
+            cmdAnswer.Location = new System.Drawing.Point(cmdBotónAsterísco.Left + (cmdBotónAsterísco.Width - 56) / 2, roundTop);
+            cmdReject.Location = new System.Drawing.Point(cmdBotónNumeral.Left + (cmdBotónNumeral.Width - 56) / 2, roundTop);
+            foreach (UserControls.Buttons round in new[] { cmdCall, cmdHangUp, cmdAnswer, cmdReject })
+            {
+                round.BackgroundImageLayout = ImageLayout.Stretch;
+                round.Size = new System.Drawing.Size(56, 56);
+                round.Visible = round == cmdCall;
+                Controls.Add(round);
+            }
+            cmdCall.Click += cmdCall_Click;
+            cmdHangUp.Click += cmdHangUp_Click;
+            cmdAnswer.Click += cmdAnswer_Click;
+            cmdReject.Click += cmdReject_Click;
+
+            // Each line button carries a dot at its left and, while the line holds a call, a LED
+            // at its right. They are brought to the front so the button does not cover them.
+            Button[] lineButtons = { cmdLinea1, cmdLinea2, cmdLinea3, cmdLinea4 };
+            UserControls.Buttons[] leds = { cmdLed1, cmdLed2, cmdLed3, cmdLed4 };
+            LinePoint[] linePoints = { linePoint1, linePoint2, linePoint3, linePoint4 };
+            for (int i = 0; i < lineButtons.Length; i++)
+            {
+                leds[i].BackgroundImage = Properties.Resources.llamada_on;
+                leds[i].BackgroundImageLayout = ImageLayout.Stretch;
+                leds[i].Location = new System.Drawing.Point(lineButtons[i].Right - 14, lineButtons[i].Top + 9);
+                leds[i].Size = new System.Drawing.Size(10, 10);
+                leds[i].TabStop = false;
+                leds[i].Visible = false;
+                linePoints[i].Location = new System.Drawing.Point(lineButtons[i].Left + 4, lineButtons[i].Top + 9);
+                linePoints[i].Size = new System.Drawing.Size(10, 10);
+                Controls.Add(leds[i]);
+                Controls.Add(linePoints[i]);
+                leds[i].BringToFront();
+                linePoints[i].BringToFront();
+            }
         }
         #region Cambio de idioma
         /// <summary>
