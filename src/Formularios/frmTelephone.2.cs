@@ -801,8 +801,10 @@ namespace SoftPhone.Formularios
 			return linPhone.GetUserCallInLine(line);
 		}
 
-		// The ring or ringback playing in a loop, and the sound it plays (see SoundId).
+		// The ring or ringback playing in a loop: its player, the task playing it and its sound (see
+		// SoundId).
 		private SoundPlayer loopingSound;
+		private Task loopingTask;
 		private IntPtr loopingSoundId;
 
 		/// <summary>
@@ -814,19 +816,24 @@ namespace SoftPhone.Formularios
 			// A stream may have been read before, so it is played from its start.
 			sound.Position = 0;
 			IntPtr id = SoundId(sound);
+			SoundPlayer player = new SoundPlayer(sound);
 			if (id == SoundId(Properties.Resources.telephone_ring_4) || id == SoundId(Properties.Resources.phone_calling_1))
 			{
 				if (loopingSound != null)
 				{
-					loopingSound.Stop();
+					StopSound(loopingSound, loopingTask, 1);
 				}
-				loopingSound = new SoundPlayer(sound);
+				loopingSound = player;
 				loopingSoundId = id;
-				loopingSound.PlayLooping();
+				loopingTask = PlaySound(player, () => loopingSound == player);
 			}
 			else
 			{
-				new SoundPlayer(sound).Play();
+				// A key tone ends after its length: its bytes over the bytes per second of the header.
+				sound.Position = 28;
+				int bytesPerSecond = Math.Max(1, new System.IO.BinaryReader(sound).ReadInt32());
+				sound.Position = 0;
+				StopSound(player, PlaySound(player, () => false), (int)Math.Max(1, sound.Length * 1000 / bytesPerSecond));
 			}
 		}
 
@@ -837,9 +844,47 @@ namespace SoftPhone.Formularios
 		{
 			if (loopingSound != null && loopingSoundId == SoundId(sound))
 			{
-				loopingSound.Stop();
+				SoundPlayer player = loopingSound;
 				loopingSound = null;
+				StopSound(player, loopingTask, 1);
 			}
+		}
+
+		/// <summary>
+		/// Plays a sound on a thread of its own, again as long as again() holds, so that sounds
+		/// never wait for the thread pool.
+		/// </summary>
+		private static Task PlaySound(SoundPlayer player, Func<bool> again)
+		{
+			return Task.Factory.StartNew(() =>
+			{
+				do
+				{
+					player.PlaySync();
+				}
+				while (again());
+			}, TaskCreationOptions.LongRunning);
+		}
+
+		/// <summary>
+		/// Stops a sound after delay ms, and again at each tick until its task is over: Mono with no
+		/// sound card never ends a sound by itself, and forgets a Stop that comes before it starts.
+		/// </summary>
+		private static void StopSound(SoundPlayer player, Task playing, int delay)
+		{
+			Timer stop = new Timer { Interval = delay };
+			stop.Tick += delegate
+			{
+				if (playing.IsCompleted)
+				{
+					stop.Dispose();
+				}
+				else
+				{
+					player.Stop();
+				}
+			};
+			stop.Start();
 		}
 
 		/// <summary>

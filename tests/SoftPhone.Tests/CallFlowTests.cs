@@ -24,7 +24,17 @@ namespace SoftPhone.Tests
 
         public void Dispose()
         {
-            foreach (var phone in phones) { Lin(phone).LoginOff(); phone.Dispose(); }
+            foreach (var phone in phones)
+            {
+                // A phone left ringing would go on looping its sound.
+                Do(phone, "KeySoundEnd", Properties.Resources.telephone_ring_4);
+                Do(phone, "KeySoundEnd", Properties.Resources.phone_calling_1);
+                Lin(phone).LoginOff();
+                phone.Dispose();
+            }
+            // The toasts and other windows the phones opened.
+            foreach (var form in Application.OpenForms.Cast<Form>().ToList())
+                form.Dispose();
             server.Stop();
         }
 
@@ -255,7 +265,8 @@ namespace SoftPhone.Tests
             Connect(a, b);
             Click(a, "cmdHangUp_Click");
             WaitFor(() => State(a) == "", "display cleared");
-            var details = new RegCall(a.ResportsCall()) { Telehpone = a, Language = 0 };
+            // The history of the signed-in user, as the call details menu lists it; the newest is last.
+            var details = new RegCall(a.ResportsCall().FindAll(x => x.UserNameLocal == (string)a.Tag)) { Telehpone = a, Language = 0 };
             details.Show();
             var list = Get<ListView>(details, "lvRegist");
             list.Items[list.Items.Count - 1].Selected = true;
