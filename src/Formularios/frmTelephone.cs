@@ -465,10 +465,9 @@ namespace SoftPhone.Formularios
             cmdHangUp.BackgroundImage = Properties.Resources.End_Call_Button;
             cmdAnswer.BackgroundImage = Properties.Resources.atender_el_icono_;
             cmdReject.BackgroundImage = Properties.Resources.colgar_el_icono_;
-            cmdCall.Text = "Call";
-            cmdHangUp.Text = "Hang up";
-            cmdAnswer.Text = "Answer";
-            cmdReject.Text = "Reject";
+            // The art is a blank placeholder: the ending buttons are told apart by their red.
+            cmdHangUp.BackColor = Color.FromArgb(200, 40, 40);
+            cmdReject.BackColor = Color.FromArgb(200, 40, 40);
             int roundTop = (cmdBotón0.Bottom + panelDivisorio2.Top - 56) / 2;
             cmdCall.Location = new System.Drawing.Point(cmdBotón0.Left + (cmdBotón0.Width - 56) / 2, roundTop);
             cmdHangUp.Location = cmdCall.Location;
@@ -476,7 +475,6 @@ namespace SoftPhone.Formularios
             cmdReject.Location = new System.Drawing.Point(cmdBotónNumeral.Left + (cmdBotónNumeral.Width - 56) / 2, roundTop);
             foreach (UserControls.Buttons round in new[] { cmdCall, cmdHangUp, cmdAnswer, cmdReject })
             {
-                round.BackgroundImageLayout = ImageLayout.Stretch;
                 round.Size = new System.Drawing.Size(56, 56);
                 round.Visible = round == cmdCall;
                 Controls.Add(round);
@@ -494,7 +492,6 @@ namespace SoftPhone.Formularios
             for (int i = 0; i < lineButtons.Length; i++)
             {
                 leds[i].BackgroundImage = Properties.Resources.llamada_on;
-                leds[i].BackgroundImageLayout = ImageLayout.Stretch;
                 leds[i].Location = new System.Drawing.Point(lineButtons[i].Right - 14, lineButtons[i].Top + 9);
                 leds[i].Size = new System.Drawing.Size(10, 10);
                 leds[i].TabStop = false;
