@@ -442,7 +442,8 @@ namespace SoftPhone.Formularios
 
                 isLogin = true;
                 lblUserNameSIP.Text = SipUserName;
-                FrmLogin.Hide();
+                // A window signed in from code has no login window to hide.
+                FrmLogin?.Hide();
                 this.Show();
 
                 timerIsResgistrered.Enabled = true;
