@@ -920,7 +920,7 @@ namespace SoftPhone.Formularios
             this.cmdMicDisabled.Name = "cmdMicDisabled";
             this.cmdMicDisabled.Size = new System.Drawing.Size(52, 44);
             this.cmdMicDisabled.TabIndex = 39;
-            this.cmdMicDisabled.Text = "Mute";
+            this.cmdMicDisabled.Text = "Mic off";
             this.cmdMicDisabled.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.toolTip1.SetToolTip(this.cmdMicDisabled, "Mute Microphone");
             this.cmdMicDisabled.UseVisualStyleBackColor = false;
@@ -938,7 +938,7 @@ namespace SoftPhone.Formularios
             this.cmdMicEnabled.Name = "cmdMicEnabled";
             this.cmdMicEnabled.Size = new System.Drawing.Size(52, 44);
             this.cmdMicEnabled.TabIndex = 40;
-            this.cmdMicEnabled.Text = "Unmute";
+            this.cmdMicEnabled.Text = "Mic on";
             this.cmdMicEnabled.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.toolTip1.SetToolTip(this.cmdMicEnabled, "Active Microphone");
             this.cmdMicEnabled.UseVisualStyleBackColor = false;
