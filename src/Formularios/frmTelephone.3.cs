@@ -326,6 +326,21 @@ namespace SoftPhone.Formularios
 
         #endregion ToolTips
 
+        /// <summary>
+        /// Shows the call quality as stars: the first ones lit, the rest off, or none at all when
+        /// visible is false. The colours show the rating as well as the images.
+        /// </summary>
+        private void ShowCallQuality(int stars, bool visible)
+        {
+            PictureBox[] picStars = { picStar1, picStar2, picStar3, picStar4, picStar5 };
+            for (int i = 0; i < picStars.Length; i++)
+            {
+                picStars[i].Image = i < stars ? Properties.Resources.Calidad_llamada_ON_12 : Properties.Resources.Calidad_llamada_OFF_12;
+                picStars[i].BackColor = i < stars ? Color.Gold : Color.LightGray;
+                picStars[i].Visible = visible;
+            }
+        }
+
         #region Language
         /// <summary>
         /// Each language handler relabels the menu and line buttons, stores the language, rebuilds
@@ -532,8 +547,13 @@ namespace SoftPhone.Formularios
                 this.txtPanel.Text = string.Empty;
             }
         }
+        /// <summary>
+        /// The bar runs from 0 to its maximum, and the key tones play at that share of full
+        /// volume.
+        /// </summary>
         private void trackBarVolume_ValueChanged(object sender, EventArgs e)
         {
+            waveOut.Volume = (float)trackBarVolume.Value / trackBarVolume.Maximum;
         }
         /// <summary>
         /// Opens the codec dialog modally in the current language and passes this form as its
@@ -551,6 +571,24 @@ namespace SoftPhone.Formularios
         {
             frmEmail frmEmail = new frmEmail(this.language);
             frmEmail.ShowDialog();
+        }
+        /// <summary>
+        /// Shows the version of the program in the current language.
+        /// </summary>
+        private void aboutBradefenToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            switch (this.language)
+            {
+                case (int)Resources.Languages.english:
+                    MessageBox.Show(this, Recursos_Localizables.en_res.txtVersion + " " + v, Recursos_Localizables.en_res.txtAboutUs);
+                    break;
+                case (int)Resources.Languages.spanish:
+                    MessageBox.Show(this, Recursos_Localizables.es_res.txtVersion + " " + v, Recursos_Localizables.es_res.txtAboutUs);
+                    break;
+                case (int)Resources.Languages.portuguese:
+                    MessageBox.Show(this, Recursos_Localizables.pt_res.txtVersion + " " + v, Recursos_Localizables.pt_res.txtAboutUs);
+                    break;
+            }
         }
     }
 }
