@@ -663,6 +663,7 @@ namespace SoftPhone.Formularios
                 cmdMicDisabled.Enabled = true;
                 cmdPauseCall.Image = Resources.Pause_Call_ON_20;
                 cmdPauseCall.Enabled = true;
+                cmdPauseCall.Visible = true;
                 cmdResumeCall.Image = Resources.Play_Call_ON_20;
                 cmdResumeCall.Enabled = true;
                 cmdResumeCall.Visible = false;

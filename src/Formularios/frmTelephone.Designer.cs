@@ -327,6 +327,7 @@ namespace SoftPhone.Formularios
             // pbVoiceMessage
             // 
             this.pbVoiceMessage.Image = global::SoftPhone.Properties.Resources.voicemail_ON_14;
+            this.pbVoiceMessage.BackColor = System.Drawing.Color.Orange;
             this.pbVoiceMessage.Location = new System.Drawing.Point(272, 31);
             this.pbVoiceMessage.Name = "pbVoiceMessage";
             this.pbVoiceMessage.Size = new System.Drawing.Size(14, 14);
