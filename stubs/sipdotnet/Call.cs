@@ -50,8 +50,8 @@ namespace sipdotnet
         public string GetdisplayName() => PeerDisplay;
         public CallState GetState() => State;
         public CallType GetCallType() => Type;
-        /// <summary>True while the call is a member of the engine's conference.</summary>
-        public bool IsConference() => Conference && !Ended;
+        /// <summary>True once the call joined the engine's conference, also after it ended.</summary>
+        public bool IsConference() => Conference;
         /// <summary>The phone line (0 to 3) the program put the call on; -1 until it does.</summary>
         public int GetCallLine() => Line;
         public void SetCallLine(int line) { Line = line; }

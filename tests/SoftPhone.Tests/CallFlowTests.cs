@@ -226,6 +226,7 @@ namespace SoftPhone.Tests
             Assert.False(Get<Button>(a, "cmdLinea1").Enabled);
             Click(a, "cmdHangUp_Click");
             WaitFor(() => CallOf(b) == null && CallOf(c) == null, "conference ended");
+            WaitFor(() => Get<Button>(a, "cmdLinea1").Enabled, "lines back after the conference");
         }
 
         [Fact]
