@@ -158,8 +158,7 @@ namespace SoftPhone.Formularios
             this.audioCodecsToolStripMenuItem,
             this.enableVToolStripMenuItem,
             this.devicesManagerToolStripMenuItem,
-            this.encryptToolStripMenuItem,
-            this.enableLogsToolStripMenuItem});
+            this.encryptToolStripMenuItem});
             this.settingsToolStripMenuItem.Name = "settingsToolStripMenuItem";
             this.settingsToolStripMenuItem.Text = "Settings";
             // 
@@ -279,7 +278,8 @@ namespace SoftPhone.Formularios
             // registToolStripMenuItem
             // 
             this.registToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.callDetailsToolStripMenuItem});
+            this.callDetailsToolStripMenuItem,
+            this.enableLogsToolStripMenuItem});
             this.registToolStripMenuItem.Name = "registToolStripMenuItem";
             this.registToolStripMenuItem.Text = "Connected";
             this.registToolStripMenuItem.Click += new System.EventHandler(this.registToolStripMenuItem_Click);
