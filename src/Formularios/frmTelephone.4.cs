@@ -876,6 +876,8 @@ namespace SoftPhone.Formularios
                 cmdResumeCall.Enabled = true;
                 cmdResumeCall.Visible = true;
                 ShowConferenceButton(e);
+                // With the call on hold the panel takes a number again, to call on another line.
+                txtPanel.ReadOnly = false;
             }));
         }
 

@@ -156,8 +156,10 @@ namespace SoftPhone.Tests
             Click(a, "cmdPauseCall_Click");
             WaitFor(() => State(a) == "Pause Call" && State(b) == "Pause Call", "paused");
             Assert.True(Shown(a, "cmdResumeCall"));
+            Assert.False(Get<TextBox>(a, "txtPanel").ReadOnly);
             Click(a, "cmdResumeCall_Click");
             WaitFor(() => State(a) == "Active Call" && State(b) == "Active Call", "resumed");
+            Assert.True(Shown(a, "cmdPauseCall"));
             Click(b, "cmdHangUp_Click");
             WaitFor(() => State(a) == "Call ended", "ended by the callee");
         }
