@@ -232,6 +232,51 @@ namespace SoftPhone.Tests
         }
 
         [Fact]
+        public void CallGivenUpWhileRingingShowsTheVoiceMailIndicator()
+        {
+            frmTelephone a = Phone(), b = Phone();
+            Dial(a, b);
+            WaitFor(() => State(b) == "Incoming Call", "incoming call");
+            Click(a, "cmdHangUp_Click");
+            var indicator = Get<PictureBox>(b, "pbVoiceMessage");
+            WaitFor(() => indicator.Visible, "the voice-mail indicator");
+            Assert.Equal(Recursos_Localizables.en_res.txtMessage + ": 1", Get<ToolTip>(b, "toolTip1").GetToolTip(indicator));
+        }
+
+        [Fact]
+        public void SecureRTPEncryptsTheNextCallAndNoneLeavesItPlain()
+        {
+            frmTelephone a = Phone(), b = Phone();
+            Click(a, "secureRTPToolStripMenuItem_Click");
+            Click(b, "secureRTPToolStripMenuItem_Click");
+            Connect(a, b);
+            Assert.Equal(1, CallOf(a).GetMediaEncryption());
+            Assert.Equal(1, CallOf(b).GetMediaEncryption());
+            Click(a, "cmdHangUp_Click");
+            WaitFor(() => State(a) == "" && State(b) == "", "display cleared");
+            Click(b, "noneToolStripMenuItem_Click");
+            Connect(a, b);
+            Assert.Equal(0, CallOf(a).GetMediaEncryption());
+            Assert.Equal(0, CallOf(b).GetMediaEncryption());
+        }
+
+        [Fact]
+        public void ClearTakesOneDigitAndHoldingItClearsAll()
+        {
+            var a = Phone();
+            foreach (char digit in "1234")
+                Click(a, "cmdBotón" + digit + "_Click");
+            Click(a, "cmdClear_Click");
+            Assert.Equal("123", Panel(a));
+            var press = new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0);
+            Do(a, "cmdClear_MouseDown", a, press);
+            var held = Stopwatch.StartNew();
+            WaitFor(() => held.ElapsedMilliseconds > 1000, "the button held");
+            Do(a, "cmdClear_MouseUp", a, press);
+            Assert.Equal("", Panel(a));
+        }
+
+        [Fact]
         public void AutoAnswerAnswersAtOnce()
         {
             frmTelephone a = Phone(), b = Phone();

@@ -222,6 +222,18 @@ namespace SoftPhone.Tests
             Assert.False(login.Visible);
         }
 
+        [Fact]
+        public void ExitClosesTheWindowsAndSignsOut()
+        {
+            var phone = SignIn();
+            var user = Get<Label>(phone, "lblUserNameSIP").Text;
+            var registered = Get<System.Collections.IDictionary>(server, "registrations");
+            Assert.True(registered.Contains(user));
+            Click(phone, "exitToolStripMenuItem_Click");
+            Assert.True(phone.IsDisposed && login.IsDisposed);
+            WaitFor(() => !registered.Contains(user), "the user unregistered");
+        }
+
         /// <summary>
         /// Plays the part of the window manager, which Xvfb lacks: marks the window's top-level X
         /// window (the parent of its handle's window) hidden, as minimizing does, or clears the
