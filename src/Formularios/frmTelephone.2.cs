@@ -542,8 +542,11 @@ namespace SoftPhone.Formularios
 			graphicsPath.AddArc(Bounds.X + Bounds.Width - CornerRadius, Bounds.Y + Bounds.Height - CornerRadius, CornerRadius, CornerRadius, 0f, 90f);
 			graphicsPath.AddArc(Bounds.X, Bounds.Y + Bounds.Height - CornerRadius, CornerRadius, CornerRadius, 90f, 90f);
 			graphicsPath.CloseAllFigures();
-			gfx.FillPath(new SolidBrush(FillColor), graphicsPath);
+			SolidBrush brush = new SolidBrush(FillColor);
+			gfx.FillPath(brush, graphicsPath);
 			gfx.DrawPath(DrawPen, graphicsPath);
+			brush.Dispose();
+			graphicsPath.Dispose();
 		}
 
 		/// <summary>

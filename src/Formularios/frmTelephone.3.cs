@@ -64,6 +64,7 @@ namespace SoftPhone.Formularios
             // the deferral a 9th digit would be sized as if it were the 8th.
             txtPanel.BeginInvoke(new Action(() =>
                 {
+                    System.Drawing.Font previous = this.txtPanel.Font;
                     // Lengths 10 and 11 match no branch, so the 30-point font set at 9 characters
                     // is kept until 12 is reached. Each step down in size moves the box lower so
                     // the text stays on the same visual baseline, e.g. 36pt at y=24 becomes 16pt
@@ -103,6 +104,11 @@ namespace SoftPhone.Formularios
                         Point p = new Point(12, 42);
                         this.txtPanel.Location = p;
                         this.txtPanel.Font = new System.Drawing.Font(this.txtPanel.Font.Name, 16, this.txtPanel.Font.Style, this.txtPanel.Font.Unit);
+                    }
+                    // The font replaced above is no longer used by the panel.
+                    if (this.txtPanel.Font != previous)
+                    {
+                        previous.Dispose();
                     }
                 }));
 
@@ -461,6 +467,7 @@ namespace SoftPhone.Formularios
         /// </summary>
         private void txtPanel_TextChanged(object sender, EventArgs e)
         {
+            System.Drawing.Font previous = this.txtPanel.Font;
             if (this.txtPanel.TextLength < 9)
             {
                 Point p = new Point(12, 24);
@@ -496,6 +503,11 @@ namespace SoftPhone.Formularios
                 Point p = new Point(12, 42);
                 this.txtPanel.Location = p;
                 this.txtPanel.Font = new System.Drawing.Font(this.txtPanel.Font.Name, 16, this.txtPanel.Font.Style, this.txtPanel.Font.Unit);
+            }
+            // The font replaced above is no longer used by the panel.
+            if (this.txtPanel.Font != previous)
+            {
+                previous.Dispose();
             }
         }
 
@@ -563,6 +575,7 @@ namespace SoftPhone.Formularios
         {
             frmSetAudioCodecs frmAudioCodecs = new frmSetAudioCodecs(this.language, this);
             frmAudioCodecs.ShowDialog();
+            frmAudioCodecs.Dispose();
         }
         /// <summary>
         /// Opens the feedback form modally in the current language.
@@ -571,6 +584,7 @@ namespace SoftPhone.Formularios
         {
             frmEmail frmEmail = new frmEmail(this.language);
             frmEmail.ShowDialog();
+            frmEmail.Dispose();
         }
         /// <summary>
         /// Shows the version of the program in the current language.

@@ -23,10 +23,10 @@ namespace SoftPhone.Formularios
         public void ShowEndCall(object sender, System.Collections.ArrayList e)
         {
             txtPanel.BeginInvoke(new Action(() => {
-                // This branch covers a plain call ending, with no transfer step and no conference.
-                // The transfer branches further down handle the other cases, so only one of the
-                // three "Call ended"/"Pause Call" screens is drawn for a given event.
-                if (!transfer[0] && !transfer[1] && !isConference)
+                // This branch covers a call ending with no transfer step, also while a conference
+                // is under way. The transfer branches further down handle the other cases, so only
+                // one of the three "Call ended"/"Pause Call" screens is drawn for a given event.
+                if (!transfer[0] && !transfer[1])
                 {
 
                     var ContactName = ((sipdotnet.Call)e[2]).GetdisplayName();
@@ -62,8 +62,7 @@ namespace SoftPhone.Formularios
                             lblTime.Text = e[3].ToString();
                         }
 
-                        // isConference is known to be false here, because the enclosing condition
-                        // required !isConference.
+                        // A call ending on the shown line ends the conference under way.
                         if (isConference)
                         {
                             if (lstIncomingCall[LineNumber()] != null)

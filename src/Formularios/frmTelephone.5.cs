@@ -364,6 +364,7 @@ namespace SoftPhone.Formularios
             callReg.Telehpone = this;
             callReg.Language = language;
             callReg.ShowDialog();
+            callReg.Dispose();
         }
 
         /// <summary>

@@ -17,6 +17,7 @@ namespace SoftPhone.UserControls
 			// The fill is a fixed 10 by 10 pixels, whatever the control's size.
 			g.FillEllipse(s, 0, 0, 10, 10);
 			p.Dispose();
+			s.Dispose();
 
 			GraphicsPath gp = new GraphicsPath();
 
@@ -24,6 +25,7 @@ namespace SoftPhone.UserControls
 			// Clipping the control to an ellipse of its client size makes it round, letting the
 			// parent show through the corners.
 			Region = new Region(gp);
+			gp.Dispose();
 		}
 	}
 }
