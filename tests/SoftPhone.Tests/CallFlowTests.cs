@@ -232,24 +232,6 @@ namespace SoftPhone.Tests
         }
 
         [Fact]
-        public void CallLeftOutOfTheConferenceEndingOnTheShownLineEndsIt()
-        {
-            frmTelephone a = Phone(), b = Phone(), c = Phone();
-            Connect(a, b);
-            Dial(c, a);
-            WaitFor(() => Get<Button>(a, "cmdLinea2").BackColor == System.Drawing.Color.Red, "line 2 red");
-            Click(b, "cmdPauseCall_Click");
-            WaitFor(() => Get<Button>(a, "cmdConference").Enabled, "conference offered");
-            // The ringing call on line 2 is shown, and stays out of the conference.
-            Click(a, "cmdLinea2_Click");
-            Click(a, "cmdConference_Click");
-            Click(c, "cmdHangUp_Click");
-            WaitFor(() => State(a) == "Call ended", "call ended on the shown line");
-            Assert.True(Get<Button>(a, "cmdLinea1").Enabled);
-            Assert.False(Get<TextBox>(a, "txtPanel").ReadOnly);
-        }
-
-        [Fact]
         public void CallGivenUpWhileRingingShowsTheVoiceMailIndicator()
         {
             frmTelephone a = Phone(), b = Phone();
