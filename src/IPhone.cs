@@ -48,7 +48,7 @@ namespace SoftPhone
         /// resolve the call first.
         /// </summary>
         void CloseCamera(Call call, bool isOnlyCamera);
-        void OpenCamera(Call call, IntPtr WSource, IntPtr Wdestination);
+        void OpenCamera(Call call, IntPtr videoSource, IntPtr videoDestination);
 
         bool isRegistrered();
 

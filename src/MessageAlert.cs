@@ -10,7 +10,7 @@ namespace SoftPhone
         /// <summary>
         /// Set by the caller and written back to on load and on accept.
         /// </summary>
-        private Form frmTelephon;
+        private Form frmTelephone;
         private System.Windows.Forms.Button cmdAccept;
         private System.Windows.Forms.Label lblNoConnection;
         private System.Windows.Forms.PictureBox pbAlert;
@@ -36,16 +36,16 @@ namespace SoftPhone
             }
         }
 
-        public Form FrmTelephon { get => frmTelephon; set => frmTelephon = value; }
+        public Form FrmTelephone { get => frmTelephone; set => frmTelephone = value; }
 
         /// <summary>
         /// Runs when the form first loads and marks the alert as open by setting the main window's
-        /// flag to 0. FrmTelephon must be set to a frmTelephone before the form is shown, or the
+        /// flag to 0. FrmTelephone must be set to a frmTelephone before the form is shown, or the
         /// cast or the property set throws.
         /// </summary>
         private void MessageAlert_Load(object sender, EventArgs e)
         {
-            ((Formularios.frmTelephone)(object)this.FrmTelephon).BanderaMessageAlert = 0;
+            ((Formularios.frmTelephone)this.FrmTelephone).BanderaMessageAlert = 0;
             // imagen
             pbAlert.Image = Properties.Resources.ic_error_outline_black_24dp;
 
@@ -88,7 +88,7 @@ namespace SoftPhone
         /// </summary>
         private void cmdAccept_Click(object sender, EventArgs e)
         {
-            ((SoftPhone.Formularios.frmTelephone)(object)this.FrmTelephon).BanderaMessageAlert = 1;
+            ((SoftPhone.Formularios.frmTelephone)this.FrmTelephone).BanderaMessageAlert = 1;
             this.Close();
         }
 

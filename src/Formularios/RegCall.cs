@@ -13,7 +13,7 @@ namespace SoftPhone.Formularios
 
         #region Variables
         private List<CallLog> listLogs;
-        private Form telehpone;
+        private Form telephone;
         private int language;
         #endregion
 
@@ -29,16 +29,16 @@ namespace SoftPhone.Formularios
                 listLogs = value;
             }
         }
-        public Form Telehpone
+        public Form Telephone
         {
             get
             {
-                return telehpone;
+                return telephone;
             }
 
             set
             {
-                telehpone = value;
+                telephone = value;
             }
         }
         public int Language
@@ -114,14 +114,14 @@ namespace SoftPhone.Formularios
                 {
                     if (registro.Direction == LinphoneCallDir.LinphoneCallIncoming)
                     {//Entrantes
-                        item = new ListViewItem(registro.UserNameRemote.ToString(), "ic_call_received_black_18dp.png"); //LLamadas recibidas
+                        item = new ListViewItem(registro.UserNameRemote, "ic_call_received_black_18dp.png"); //LLamadas recibidas
                         item.SubItems.Add(new ListViewItem.ListViewSubItem(item, registro.StartTime.ToString()));
                         item.SubItems.Add(new ListViewItem.ListViewSubItem(item, (registro.EndTime - registro.StartTime).ToString()));
                         lvRegist.Items.Add(item);
                     }
                     else if (registro.Direction == LinphoneCallDir.LinphoneCallOutgoing)
                     {//Salientes
-                        item = new ListViewItem(registro.UserNameRemote.ToString(), "ic_call_made_black_18dp.png"); //LLamadas enviadas
+                        item = new ListViewItem(registro.UserNameRemote, "ic_call_made_black_18dp.png"); //LLamadas enviadas
                         item.SubItems.Add(new ListViewItem.ListViewSubItem(item, registro.StartTime.ToString()));
                         item.SubItems.Add(new ListViewItem.ListViewSubItem(item, (registro.EndTime - registro.StartTime).ToString()));
                         lvRegist.Items.Add(item);
@@ -130,7 +130,7 @@ namespace SoftPhone.Formularios
                 }
                 else if (registro.StatusCall == LinphoneCallStatus.LinphoneCallMissed)
                 {
-                    item = new ListViewItem(registro.UserNameRemote.ToString(), "ic_call_missed_black_18dp.png"); //Llamadas perdidas
+                    item = new ListViewItem(registro.UserNameRemote, "ic_call_missed_black_18dp.png"); //Llamadas perdidas
                     item.SubItems.Add(new ListViewItem.ListViewSubItem(item, registro.StartTime.ToString()));
                     item.SubItems.Add(new ListViewItem.ListViewSubItem(item, (registro.EndTime - registro.StartTime).ToString()));
                     lvRegist.Items.Add(item);
@@ -144,12 +144,11 @@ namespace SoftPhone.Formularios
             // double-click does nothing.
             if (lvRegist.SelectedItems.Count == 1) //Solo si se selecciona uun solo registro
             {
-                ListView.SelectedListViewItemCollection selec = lvRegist.SelectedItems;
                 // The first column holds the remote user name, which is handed over as the number
-                // to redial. Telehpone must be a frmTelephone or the casts below throw.
-                ListViewItem itemSelect = selec[0];
-                ((frmTelephone)Telehpone).UriRegLogs = itemSelect.Text;
-                ((frmTelephone)Telehpone).ReCallOfLogs(this, e);
+                // to redial. Telephone must be a frmTelephone or the casts below throw.
+                ListViewItem itemSelect = lvRegist.SelectedItems[0];
+                ((frmTelephone)Telephone).UriRegLogs = itemSelect.Text;
+                ((frmTelephone)Telephone).ReCallOfLogs(this, e);
                 Close();
             }
         }

@@ -317,9 +317,9 @@ namespace SoftPhone.Implementation
                 phone.EnableVideo(call, false, IntPtr.Zero, IntPtr.Zero);
         }
 
-        public void OpenCamera(Call call, IntPtr WSource, IntPtr Wdestination)
+        public void OpenCamera(Call call, IntPtr videoSource, IntPtr videoDestination)
         {
-            phone.OpenCamera(call, WSource, Wdestination);
+            phone.OpenCamera(call, videoSource, videoDestination);
         }
         #endregion
 

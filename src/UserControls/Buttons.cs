@@ -25,10 +25,10 @@ namespace SoftPhone.UserControls
 
             // The button art is a blank placeholder, so a circle in the button's BackColor is
             // painted over it to keep the button visible.
-            using (Brush s = new SolidBrush(BackColor))
+            using (Brush brush = new SolidBrush(BackColor))
             {
                 e.Graphics.SmoothingMode = SmoothingMode.AntiAlias;
-                e.Graphics.FillEllipse(s, 0, 0, ClientSize.Width - 1, ClientSize.Height - 1);
+                e.Graphics.FillEllipse(brush, 0, 0, ClientSize.Width - 1, ClientSize.Height - 1);
             }
         }
 

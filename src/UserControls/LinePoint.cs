@@ -11,13 +11,13 @@ namespace SoftPhone.UserControls
 			Graphics g = e.Graphics;
 
 			Pen p = new Pen(Color.Transparent);
-			Brush s = new SolidBrush(Color.Coral);
+			Brush brush = new SolidBrush(Color.Coral);
 
 			g.DrawEllipse(p, 0, 0, 5, 5);
 			// The fill is a fixed 10 by 10 pixels, whatever the control's size.
-			g.FillEllipse(s, 0, 0, 10, 10);
+			g.FillEllipse(brush, 0, 0, 10, 10);
 			p.Dispose();
-			s.Dispose();
+			brush.Dispose();
 
 			GraphicsPath gp = new GraphicsPath();
 

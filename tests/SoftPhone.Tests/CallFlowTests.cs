@@ -314,7 +314,7 @@ namespace SoftPhone.Tests
             Click(a, "cmdHangUp_Click");
             WaitFor(() => State(a) == "", "display cleared");
             // The history of the signed-in user, as the call details menu lists it; the newest is last.
-            var details = new RegCall(a.ResportsCall().FindAll(x => x.UserNameLocal == (string)a.Tag)) { Telehpone = a, Language = 0 };
+            var details = new RegCall(a.ResportsCall().FindAll(x => x.UserNameLocal == (string)a.Tag)) { Telephone = a, Language = 0 };
             details.Show();
             var list = Get<ListView>(details, "lvRegist");
             list.Items[list.Items.Count - 1].Selected = true;
