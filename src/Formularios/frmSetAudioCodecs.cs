@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.Linq;
 using System.Windows.Forms;
 
 namespace SoftPhone.Formularios
@@ -101,7 +100,7 @@ namespace SoftPhone.Formularios
             }
 
 
-            for (int i = 0; i < telephone.VideoCodecs.Count(); i++)
+            for (int i = 0; i < telephone.VideoCodecs.Length; i++)
             {
                 if (telephone.VideoCodecs[i] == 1)
                 {

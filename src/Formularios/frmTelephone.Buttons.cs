@@ -39,19 +39,19 @@ namespace SoftPhone.Formularios
 					switch (Language)
 					{
 					case 0:
-						lblContact.Text = $" Calling ";
-						txtPanel.Text = lstIncomingCall[1][0].ToString();
-						lblUserName.Text = lstIncomingCall[1][1].ToString();
+						lblContact.Text = " Calling ";
+						txtPanel.Text = lstIncomingCall[1][0];
+						lblUserName.Text = lstIncomingCall[1][1];
 						break;
 					case 1:
-						lblContact.Text = $" Llamando ";
-						txtPanel.Text = lstIncomingCall[1][0].ToString();
-						lblUserName.Text = lstIncomingCall[1][1].ToString();
+						lblContact.Text = " Llamando ";
+						txtPanel.Text = lstIncomingCall[1][0];
+						lblUserName.Text = lstIncomingCall[1][1];
 						break;
 					case 2:
-						lblContact.Text = $" Chamada ";
-						txtPanel.Text = lstIncomingCall[1][0].ToString();
-						lblUserName.Text = lstIncomingCall[1][1].ToString();
+						lblContact.Text = " Chamada ";
+						txtPanel.Text = lstIncomingCall[1][0];
+						lblUserName.Text = lstIncomingCall[1][1];
 						break;
 					}
 				}
@@ -106,19 +106,19 @@ namespace SoftPhone.Formularios
 					switch (Language)
 					{
 					case 0:
-						lblContact.Text = $" Calling ";
-						txtPanel.Text = lstIncomingCall[2][0].ToString();
-						lblUserName.Text = lstIncomingCall[2][1].ToString();
+						lblContact.Text = " Calling ";
+						txtPanel.Text = lstIncomingCall[2][0];
+						lblUserName.Text = lstIncomingCall[2][1];
 						break;
 					case 1:
-						lblContact.Text = $" Llamando ";
-						txtPanel.Text = lstIncomingCall[2][0].ToString();
-						lblUserName.Text = lstIncomingCall[2][1].ToString();
+						lblContact.Text = " Llamando ";
+						txtPanel.Text = lstIncomingCall[2][0];
+						lblUserName.Text = lstIncomingCall[2][1];
 						break;
 					case 2:
-						lblContact.Text = $" Chamada ";
-						txtPanel.Text = lstIncomingCall[2][0].ToString();
-						lblUserName.Text = lstIncomingCall[2][1].ToString();
+						lblContact.Text = " Chamada ";
+						txtPanel.Text = lstIncomingCall[2][0];
+						lblUserName.Text = lstIncomingCall[2][1];
 						break;
 					}
 				}
@@ -166,19 +166,19 @@ namespace SoftPhone.Formularios
 					switch (Language)
 					{
 					case 0:
-						lblContact.Text = $" Calling ";
-						txtPanel.Text = lstIncomingCall[3][0].ToString();
-						lblUserName.Text = lstIncomingCall[3][1].ToString();
+						lblContact.Text = " Calling ";
+						txtPanel.Text = lstIncomingCall[3][0];
+						lblUserName.Text = lstIncomingCall[3][1];
 						break;
 					case 1:
-						lblContact.Text = $" Llamando ";
-						txtPanel.Text = lstIncomingCall[3][0].ToString();
-						lblUserName.Text = lstIncomingCall[3][1].ToString();
+						lblContact.Text = " Llamando ";
+						txtPanel.Text = lstIncomingCall[3][0];
+						lblUserName.Text = lstIncomingCall[3][1];
 						break;
 					case 2:
-						lblContact.Text = $" Chamada ";
-						txtPanel.Text = lstIncomingCall[3][0].ToString();
-						lblUserName.Text = lstIncomingCall[3][1].ToString();
+						lblContact.Text = " Chamada ";
+						txtPanel.Text = lstIncomingCall[3][0];
+						lblUserName.Text = lstIncomingCall[3][1];
 						break;
 					}
 				}
@@ -253,19 +253,19 @@ namespace SoftPhone.Formularios
 					switch (Language)
 					{
 					case 0:
-						lblContact.Text = $" Calling ";
-						txtPanel.Text = lstIncomingCall[0][0].ToString();
-						lblUserName.Text = lstIncomingCall[0][1].ToString();
+						lblContact.Text = " Calling ";
+						txtPanel.Text = lstIncomingCall[0][0];
+						lblUserName.Text = lstIncomingCall[0][1];
 						break;
 					case 1:
-						lblContact.Text = $" Llamando ";
-						txtPanel.Text = lstIncomingCall[0][0].ToString();
-						lblUserName.Text = lstIncomingCall[0][1].ToString();
+						lblContact.Text = " Llamando ";
+						txtPanel.Text = lstIncomingCall[0][0];
+						lblUserName.Text = lstIncomingCall[0][1];
 						break;
 					case 2:
-						lblContact.Text = $" Chamada ";
-						txtPanel.Text = lstIncomingCall[0][0].ToString();
-						lblUserName.Text = lstIncomingCall[0][1].ToString();
+						lblContact.Text = " Chamada ";
+						txtPanel.Text = lstIncomingCall[0][0];
+						lblUserName.Text = lstIncomingCall[0][1];
 						break;
 					}
 				}
@@ -313,19 +313,19 @@ namespace SoftPhone.Formularios
 					switch (Language)
 					{
 					case 0:
-						lblContact.Text = $" Calling ";
-						txtPanel.Text = lstIncomingCall[1][0].ToString();
-						lblUserName.Text = lstIncomingCall[1][1].ToString();
+						lblContact.Text = " Calling ";
+						txtPanel.Text = lstIncomingCall[1][0];
+						lblUserName.Text = lstIncomingCall[1][1];
 						break;
 					case 1:
-						lblContact.Text = $" Llamando ";
-						txtPanel.Text = lstIncomingCall[1][0].ToString();
-						lblUserName.Text = lstIncomingCall[1][1].ToString();
+						lblContact.Text = " Llamando ";
+						txtPanel.Text = lstIncomingCall[1][0];
+						lblUserName.Text = lstIncomingCall[1][1];
 						break;
 					case 2:
-						lblContact.Text = $" Chamada ";
-						txtPanel.Text = lstIncomingCall[1][0].ToString();
-						lblUserName.Text = lstIncomingCall[1][1].ToString();
+						lblContact.Text = " Chamada ";
+						txtPanel.Text = lstIncomingCall[1][0];
+						lblUserName.Text = lstIncomingCall[1][1];
 						break;
 					}
 				}
@@ -373,19 +373,19 @@ namespace SoftPhone.Formularios
 					switch (Language)
 					{
 					case 0:
-						lblContact.Text = $" Calling ";
-						txtPanel.Text = lstIncomingCall[2][0].ToString();
-						lblUserName.Text = lstIncomingCall[2][1].ToString();
+						lblContact.Text = " Calling ";
+						txtPanel.Text = lstIncomingCall[2][0];
+						lblUserName.Text = lstIncomingCall[2][1];
 						break;
 					case 1:
-						lblContact.Text = $" Llamando ";
-						txtPanel.Text = lstIncomingCall[2][0].ToString();
-						lblUserName.Text = lstIncomingCall[2][1].ToString();
+						lblContact.Text = " Llamando ";
+						txtPanel.Text = lstIncomingCall[2][0];
+						lblUserName.Text = lstIncomingCall[2][1];
 						break;
 					case 2:
-						lblContact.Text = $" Chamada ";
-						txtPanel.Text = lstIncomingCall[2][0].ToString();
-						lblUserName.Text = lstIncomingCall[2][1].ToString();
+						lblContact.Text = " Chamada ";
+						txtPanel.Text = lstIncomingCall[2][0];
+						lblUserName.Text = lstIncomingCall[2][1];
 						break;
 					}
 				}
@@ -433,19 +433,19 @@ namespace SoftPhone.Formularios
 					switch (Language)
 					{
 					case 0:
-						lblContact.Text = $" Calling ";
-						txtPanel.Text = lstIncomingCall[3][0].ToString();
-						lblUserName.Text = lstIncomingCall[3][1].ToString();
+						lblContact.Text = " Calling ";
+						txtPanel.Text = lstIncomingCall[3][0];
+						lblUserName.Text = lstIncomingCall[3][1];
 						break;
 					case 1:
-						lblContact.Text = $" Llamando ";
-						txtPanel.Text = lstIncomingCall[3][0].ToString();
-						lblUserName.Text = lstIncomingCall[3][1].ToString();
+						lblContact.Text = " Llamando ";
+						txtPanel.Text = lstIncomingCall[3][0];
+						lblUserName.Text = lstIncomingCall[3][1];
 						break;
 					case 2:
-						lblContact.Text = $" Chamada ";
-						txtPanel.Text = lstIncomingCall[3][0].ToString();
-						lblUserName.Text = lstIncomingCall[3][1].ToString();
+						lblContact.Text = " Chamada ";
+						txtPanel.Text = lstIncomingCall[3][0];
+						lblUserName.Text = lstIncomingCall[3][1];
 						break;
 					}
 				}
@@ -484,7 +484,7 @@ namespace SoftPhone.Formularios
 		/// </summary>
 		private void frmTelephone_Resize(object sender, EventArgs e)
 		{
-			if (base.WindowState == FormWindowState.Minimized)
+			if (WindowState == FormWindowState.Minimized)
 			{
 				Hide();
 				minimizarDenwa.Visible = true;
@@ -501,10 +501,10 @@ namespace SoftPhone.Formularios
 		/// </summary>
 		private void minimizarDenwa_Click(object sender, EventArgs e)
 		{
-			if (!base.Visible)
+			if (!Visible)
 			{
 				Show();
-				base.WindowState = FormWindowState.Normal;
+				WindowState = FormWindowState.Normal;
 				minimizarDenwa.Visible = false;
 			}
 		}
@@ -529,10 +529,11 @@ namespace SoftPhone.Formularios
 		/// </summary>
 		private void DrawRoundedRectangle(Graphics gfx, Rectangle Bounds, int CornerRadius, Pen DrawPen, Color FillColor)
 		{
-			int num = Convert.ToInt32(Math.Ceiling(DrawPen.Width));
-			Bounds = Rectangle.Inflate(Bounds, -num, -num);
+			int penWidth = Convert.ToInt32(Math.Ceiling(DrawPen.Width));
+			Bounds = Rectangle.Inflate(Bounds, -penWidth, -penWidth);
 			// The pen is changed in place, so the caller's Pen keeps round caps after this call.
-			DrawPen.EndCap = (DrawPen.StartCap = LineCap.Round);
+			DrawPen.StartCap = LineCap.Round;
+			DrawPen.EndCap = LineCap.Round;
 			GraphicsPath graphicsPath = new GraphicsPath();
 			// CornerRadius is passed as the arc's width and height, so it works as the corner's
 			// diameter. The four arcs run clockwise from the top-left corner and together close

@@ -39,17 +39,17 @@ namespace SoftPhone.Formularios
                         switch (Language)
                         {
                             case 0:
-                                lblContact.Text = string.Format("Call ended"); // Call ended
+                                lblContact.Text = "Call ended";
                                 txtPanel.Text = phoneNumber;
                                 lblUserName.Text = ContactName;
                                 break;
                             case 1:
-                                lblContact.Text = string.Format("Llamada finalizada"); // Llamada finalizada
+                                lblContact.Text = "Llamada finalizada";
                                 txtPanel.Text = phoneNumber;
                                 lblUserName.Text = ContactName;
                                 break;
                             case 2:
-                                lblContact.Text = string.Format("Chamada completada"); // Chamada completada
+                                lblContact.Text = "Chamada completada";
                                 txtPanel.Text = phoneNumber;
                                 lblUserName.Text = ContactName;
                                 break;
@@ -118,7 +118,7 @@ namespace SoftPhone.Formularios
                     {
                         // The range check keeps the switch below to line indexes 0 to 3. The
                         // switch uses index+1, so index 0 maps to cmdLinea1.
-                        if (e[1] != null && Convert.ToInt32(e[1].ToString()) >= 0 && Convert.ToInt32(e[1].ToString()) < 4)
+                        if (e[1] != null && Convert.ToInt32(e[1]) >= 0 && Convert.ToInt32(e[1]) < 4)
                         {
                             switch (Convert.ToInt32(e[1]) + 1)
                             {
@@ -286,17 +286,17 @@ namespace SoftPhone.Formularios
                         switch (Language)
                         {
                             case 0:
-                                lblContact.Text = string.Format("Call ended"); // Call ended
+                                lblContact.Text = "Call ended";
                                 txtPanel.Text = phoneNumber;
                                 lblUserName.Text = ContactName;
                                 break;
                             case 1:
-                                lblContact.Text = string.Format("Llamada finalizada"); // Llamada finalizada
+                                lblContact.Text = "Llamada finalizada";
                                 txtPanel.Text = phoneNumber;
                                 lblUserName.Text = ContactName;
                                 break;
                             case 2:
-                                lblContact.Text = string.Format("Chamada completada"); // Chamada completada
+                                lblContact.Text = "Chamada completada";
                                 txtPanel.Text = phoneNumber;
                                 lblUserName.Text = ContactName;
                                 break;
@@ -337,7 +337,7 @@ namespace SoftPhone.Formularios
                     }
                     else
                     {
-                        if (e[1] != null && Convert.ToInt32(e[1].ToString()) >= 0 && Convert.ToInt32(e[1].ToString()) < 4)
+                        if (e[1] != null && Convert.ToInt32(e[1]) >= 0 && Convert.ToInt32(e[1]) < 4)
                         {
                             switch (Convert.ToInt32(e[1]) + 1)
                             {
@@ -423,17 +423,17 @@ namespace SoftPhone.Formularios
                     switch (Language)
                     {
                         case 0:
-                            lblContact.Text = string.Format("Pause Call"); // Pause Call
+                            lblContact.Text = "Pause Call";
                             txtPanel.Text = phoneNumber;
                             lblUserName.Text = ContactName;
                             break;
                         case 1:
-                            lblContact.Text = string.Format("Llamada Pausada"); // Llamada Pausada
+                            lblContact.Text = "Llamada Pausada";
                             txtPanel.Text = phoneNumber;
                             lblUserName.Text = ContactName;
                             break;
                         case 2:
-                            lblContact.Text = string.Format("Chamada Pausa"); // Chamada Pausa
+                            lblContact.Text = "Chamada Pausa";
                             txtPanel.Text = phoneNumber;
                             lblUserName.Text = ContactName;
                             break;
@@ -487,7 +487,7 @@ namespace SoftPhone.Formularios
                         lstIncomingCall[LineNumber()] = null;
                     }
 
-                    if (e[1] != null && Convert.ToInt32(e[1].ToString()) >= 0 && Convert.ToInt32(e[1].ToString()) < 4)
+                    if (e[1] != null && Convert.ToInt32(e[1]) >= 0 && Convert.ToInt32(e[1]) < 4)
                     {
                         switch (Convert.ToInt32(e[1]) + 1)
                         {
@@ -580,11 +580,9 @@ namespace SoftPhone.Formularios
                 // quality indicator once the call is gone.
                 ShowCallQuality(5, false);
 
-                var call0 = (sipdotnet.Call)e[2];
-
                 // The video window is closed only if the ended call had video. Its title is
                 // cleared so a later video call does not show the old contact.
-                if (linPhone.isVideoEnabledInCall(call0))
+                if (linPhone.isVideoEnabledInCall((sipdotnet.Call)e[2]))
                 {
                     if (videoDestination.Visible)
                     {
@@ -626,30 +624,25 @@ namespace SoftPhone.Formularios
         /// </summary>
         public void ShowResumeCall(object sender, sipdotnet.Call e)
         {
-            // These locals are filled inside the lambda, so they are only valid on the UI thread
-            // after BeginInvoke runs.
-            string user = string.Empty;
-            string name = string.Empty;
-
             txtPanel.BeginInvoke(new Action(() =>
             {
-                user = e.GetUsername();
-                name = e.GetdisplayName();
+                string user = e.GetUsername();
+                string name = e.GetdisplayName();
 
                 switch(Language)
                 {
                     case 0:
-                        lblContact.Text = string.Format("Active Call"); // Active Call 
+                        lblContact.Text = "Active Call";
                         txtPanel.Text = user;
                         lblUserName.Text = name;
                         break;
                     case 1:
-                        lblContact.Text = string.Format("Llamada Activa"); // Llamada Activa 
+                        lblContact.Text = "Llamada Activa";
                         txtPanel.Text = user;
                         lblUserName.Text = name;
                         break;
                     case 2:
-                        lblContact.Text = string.Format("Chamada Ativa"); // Chamada Ativa 
+                        lblContact.Text = "Chamada Ativa";
                         txtPanel.Text = user;
                         lblUserName.Text = name;
                         break;
@@ -672,7 +665,7 @@ namespace SoftPhone.Formularios
                 // Conference is offered only when this form has a conference under way and the
                 // resumed call is not itself a conference leg. That keeps a call from being added
                 // to a conference it already belongs to.
-                if (((sipdotnet.Call)e).IsConference() == false && isConference)
+                if (e.IsConference() == false && isConference)
                 {
                     cmdConference.Image = Resources.Conference_ON_20;
                     cmdConference.Enabled = true;
@@ -1243,10 +1236,7 @@ namespace SoftPhone.Formularios
         {
             var devicesManager = new DevicesManager(language);
 
-            if (this != null)
-            {
-                devicesManager.Owner = this;
-            }
+            devicesManager.Owner = this;
 
             devicesManager.Show();
         }
@@ -1266,12 +1256,9 @@ namespace SoftPhone.Formularios
         /// </summary>
         private void cmdBotón1_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // This instance is replaced whenever Enter is pressed. For any other key it is never
-            // used.
-            sipdotnet.Call call = new sipdotnet.Call();
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
-                call = linPhone.GetCallInLineNullOrCall(LineNumber());
+                sipdotnet.Call call = linPhone.GetCallInLineNullOrCall(LineNumber());
                 if (call == null) 
                 {
                     cmdCall_Click(sender, e);
@@ -1286,10 +1273,9 @@ namespace SoftPhone.Formularios
 
         private void cmdBotón2_KeyPress(object sender, KeyPressEventArgs e)
         {
-            sipdotnet.Call call = new sipdotnet.Call();
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
-                call = linPhone.GetCallInLineNullOrCall(LineNumber());
+                sipdotnet.Call call = linPhone.GetCallInLineNullOrCall(LineNumber());
                 if (call == null) 
                 {
                     cmdCall_Click(sender, e);
@@ -1304,10 +1290,9 @@ namespace SoftPhone.Formularios
 
         private void cmdBotón3_KeyPress(object sender, KeyPressEventArgs e)
         {
-            sipdotnet.Call call = new sipdotnet.Call();
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
-                call = linPhone.GetCallInLineNullOrCall(LineNumber());
+                sipdotnet.Call call = linPhone.GetCallInLineNullOrCall(LineNumber());
                 if (call == null)
                 {
                     cmdCall_Click(sender, e);
@@ -1322,10 +1307,9 @@ namespace SoftPhone.Formularios
 
         private void cmdBotón4_KeyPress(object sender, KeyPressEventArgs e)
         {
-            sipdotnet.Call call = new sipdotnet.Call();
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
-                call = linPhone.GetCallInLineNullOrCall(LineNumber());
+                sipdotnet.Call call = linPhone.GetCallInLineNullOrCall(LineNumber());
                 if (call == null)
                 {
                     cmdCall_Click(sender, e);
@@ -1340,10 +1324,9 @@ namespace SoftPhone.Formularios
 
         private void cmdBotón5_KeyPress(object sender, KeyPressEventArgs e)
         {
-            sipdotnet.Call call = new sipdotnet.Call();
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
-                call = linPhone.GetCallInLineNullOrCall(LineNumber());
+                sipdotnet.Call call = linPhone.GetCallInLineNullOrCall(LineNumber());
                 if (call == null)
                 {
                     cmdCall_Click(sender, e);
@@ -1358,10 +1341,9 @@ namespace SoftPhone.Formularios
 
         private void cmdBotón6_KeyPress(object sender, KeyPressEventArgs e)
         {
-            sipdotnet.Call call = new sipdotnet.Call();
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
-                call = linPhone.GetCallInLineNullOrCall(LineNumber());
+                sipdotnet.Call call = linPhone.GetCallInLineNullOrCall(LineNumber());
                 if (call == null) 
                 {
                     cmdCall_Click(sender, e);
@@ -1376,10 +1358,9 @@ namespace SoftPhone.Formularios
 
         private void cmdBotón7_KeyPress(object sender, KeyPressEventArgs e)
         {
-                        sipdotnet.Call call = new sipdotnet.Call();
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
-                call = linPhone.GetCallInLineNullOrCall(LineNumber());
+                sipdotnet.Call call = linPhone.GetCallInLineNullOrCall(LineNumber());
                 if (call == null)
                 {
                     cmdCall_Click(sender, e);
@@ -1394,10 +1375,9 @@ namespace SoftPhone.Formularios
 
         private void cmdBotón8_KeyPress(object sender, KeyPressEventArgs e)
         {
-            sipdotnet.Call call = new sipdotnet.Call();
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
-                call = linPhone.GetCallInLineNullOrCall(LineNumber());
+                sipdotnet.Call call = linPhone.GetCallInLineNullOrCall(LineNumber());
                 if (call == null)
                 {
                     cmdCall_Click(sender, e);
@@ -1412,10 +1392,9 @@ namespace SoftPhone.Formularios
 
         private void cmdBotón9_KeyPress(object sender, KeyPressEventArgs e)
         {
-            sipdotnet.Call call = new sipdotnet.Call();
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
-                call = linPhone.GetCallInLineNullOrCall(LineNumber());
+                sipdotnet.Call call = linPhone.GetCallInLineNullOrCall(LineNumber());
                 if (call == null)
                 {
                     cmdCall_Click(sender, e);
@@ -1430,10 +1409,9 @@ namespace SoftPhone.Formularios
 
         private void cmdBotónAsterísco_KeyPress(object sender, KeyPressEventArgs e)
         {
-            sipdotnet.Call call = new sipdotnet.Call();
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
-                call = linPhone.GetCallInLineNullOrCall(LineNumber());
+                sipdotnet.Call call = linPhone.GetCallInLineNullOrCall(LineNumber());
                 if (call == null)
                 {
                     cmdCall_Click(sender, e);

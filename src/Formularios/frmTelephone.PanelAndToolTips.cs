@@ -17,7 +17,7 @@ namespace SoftPhone.Formularios
             // Keys.D0..D9 have values 48..57, the same as the character codes for '0'..'9', so the
             // digit cases compare the typed character, not a key code. Any other character plays
             // no tone but is still inserted.
-            switch (Convert.ToInt32(e.KeyChar))
+            switch ((int)e.KeyChar)
             {
                 case (int)Keys.D0:
                     KeySound(Properties.Resources._0);
@@ -71,38 +71,32 @@ namespace SoftPhone.Formularios
                     // at y=42.
                     if (this.txtPanel.TextLength < 9)
                     {
-                        Point p = new Point(12, 24);
-                        this.txtPanel.Location = p;
+                        this.txtPanel.Location = new Point(12, 24);
                         this.txtPanel.Font = new System.Drawing.Font(this.txtPanel.Font.Name, 36, this.txtPanel.Font.Style, this.txtPanel.Font.Unit);
                     }
                     else if (this.txtPanel.TextLength == 9)
                     {
-                        Point p = new Point(12, 30);
-                        this.txtPanel.Location = p;
+                        this.txtPanel.Location = new Point(12, 30);
                         this.txtPanel.Font = new System.Drawing.Font(this.txtPanel.Font.Name, 30, this.txtPanel.Font.Style, this.txtPanel.Font.Unit);
                     }
                     else if (this.txtPanel.TextLength == 12)
                     {
-                        Point p = new Point(12, 34);
-                        this.txtPanel.Location = p;
+                        this.txtPanel.Location = new Point(12, 34);
                         this.txtPanel.Font = new System.Drawing.Font(this.txtPanel.Font.Name, 26, this.txtPanel.Font.Style, this.txtPanel.Font.Unit);
                     }
                     else if (this.txtPanel.TextLength > 12 && this.txtPanel.TextLength <= 15)
                     {
-                        Point p = new Point(12, 37);
-                        this.txtPanel.Location = p;
+                        this.txtPanel.Location = new Point(12, 37);
                         this.txtPanel.Font = new System.Drawing.Font(this.txtPanel.Font.Name, 22, this.txtPanel.Font.Style, this.txtPanel.Font.Unit);
                     }
                     else if (this.txtPanel.TextLength > 15 && this.txtPanel.TextLength < 18)
                     {
-                        Point p = new Point(12, 40);
-                        this.txtPanel.Location = p;
+                        this.txtPanel.Location = new Point(12, 40);
                         this.txtPanel.Font = new System.Drawing.Font(this.txtPanel.Font.Name, 18, this.txtPanel.Font.Style, this.txtPanel.Font.Unit);
                     }
                     else if (this.txtPanel.TextLength >= 18)
                     {
-                        Point p = new Point(12, 42);
-                        this.txtPanel.Location = p;
+                        this.txtPanel.Location = new Point(12, 42);
                         this.txtPanel.Font = new System.Drawing.Font(this.txtPanel.Font.Name, 16, this.txtPanel.Font.Style, this.txtPanel.Font.Unit);
                     }
                     // The font replaced above is no longer used by the panel.
@@ -112,15 +106,11 @@ namespace SoftPhone.Formularios
                     }
                 }));
 
-            // This empty Call is always replaced before use; it only gives the variable a value
-            // outside the Enter branch.
-            sipdotnet.Call call = new Call();
-
             // Enter dials only when the selected line has no call and the panel holds a number, so
             // Enter during a call or on an empty panel does nothing here.
             if (e.KeyChar == (char)Keys.Enter)
             {
-                call = linPhone.GetCallInLineNullOrCall(this.LineNumber());
+                sipdotnet.Call call = linPhone.GetCallInLineNullOrCall(this.LineNumber());
 
                 // The nested ifs have no braces; only the single dial call is controlled by both
                 // conditions.
@@ -470,38 +460,32 @@ namespace SoftPhone.Formularios
             System.Drawing.Font previous = this.txtPanel.Font;
             if (this.txtPanel.TextLength < 9)
             {
-                Point p = new Point(12, 24);
-                this.txtPanel.Location = p;
+                this.txtPanel.Location = new Point(12, 24);
                 this.txtPanel.Font = new System.Drawing.Font(this.txtPanel.Font.Name, 36, this.txtPanel.Font.Style, this.txtPanel.Font.Unit);
             }
             if (this.txtPanel.TextLength == 9)
             {
-                Point p = new Point(12, 30);
-                this.txtPanel.Location = p;
+                this.txtPanel.Location = new Point(12, 30);
                 this.txtPanel.Font = new System.Drawing.Font(this.txtPanel.Font.Name, 30, this.txtPanel.Font.Style, this.txtPanel.Font.Unit);
             }
             if (this.txtPanel.TextLength == 12)
             {
-                Point p = new Point(12, 34);
-                this.txtPanel.Location = p;
+                this.txtPanel.Location = new Point(12, 34);
                 this.txtPanel.Font = new System.Drawing.Font(this.txtPanel.Font.Name, 26, this.txtPanel.Font.Style, this.txtPanel.Font.Unit);
             }
             if (this.txtPanel.TextLength > 12 && this.txtPanel.TextLength <= 15)
             {
-                Point p = new Point(12, 37);
-                this.txtPanel.Location = p;
+                this.txtPanel.Location = new Point(12, 37);
                 this.txtPanel.Font = new System.Drawing.Font(this.txtPanel.Font.Name, 22, this.txtPanel.Font.Style, this.txtPanel.Font.Unit);
             }
             if (this.txtPanel.TextLength > 15 && this.txtPanel.TextLength < 18)
             {
-                Point p = new Point(12, 40);
-                this.txtPanel.Location = p;
+                this.txtPanel.Location = new Point(12, 40);
                 this.txtPanel.Font = new System.Drawing.Font(this.txtPanel.Font.Name, 18, this.txtPanel.Font.Style, this.txtPanel.Font.Unit);
             }
             if (this.txtPanel.TextLength >= 18)
             {
-                Point p = new Point(12, 42);
-                this.txtPanel.Location = p;
+                this.txtPanel.Location = new Point(12, 42);
                 this.txtPanel.Font = new System.Drawing.Font(this.txtPanel.Font.Name, 16, this.txtPanel.Font.Style, this.txtPanel.Font.Unit);
             }
             // The font replaced above is no longer used by the panel.

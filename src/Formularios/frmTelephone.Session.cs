@@ -18,12 +18,11 @@ namespace SoftPhone.Formularios
         /// <param name="e"></param>
         private void cmdBotón0_KeyPress(object sender, KeyPressEventArgs e)
         {
-            Call call = new Call();
             // KeyChar 13 is the carriage return sent by Enter. Enter toggles the call state on the
             // current line: it dials when the line has no call and hangs up when it has one.
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
-                call = linPhone.GetCallInLineNullOrCall(this.LineNumber());
+                Call call = linPhone.GetCallInLineNullOrCall(this.LineNumber());
                 if (call == null)
                 {
                     cmdCall_Click(sender, e);
@@ -46,10 +45,9 @@ namespace SoftPhone.Formularios
         /// <param name="e"></param>
         private void cmdBotónNumeral_KeyPress(object sender, KeyPressEventArgs e)
         {
-            Call call = new Call();
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
-                call = linPhone.GetCallInLineNullOrCall(this.LineNumber());
+                Call call = linPhone.GetCallInLineNullOrCall(this.LineNumber());
                 if (call == null)
                 {
                     cmdCall_Click(sender, e);
@@ -311,7 +309,7 @@ namespace SoftPhone.Formularios
                     // while it is open. Setting it afterwards would let a tick try to show the
                     // open alert again.
                     BanderaReconexion = 1;
-                    alerta.FrmTelephon = this;
+                    alerta.FrmTelephone = this;
                     alerta.ShowDialog();
                 }
             }
@@ -361,7 +359,7 @@ namespace SoftPhone.Formularios
             // Only entries whose local user name matches the signed-in user's label are shown.
             List<CallLog> reports = linPhone.ReportsCall().FindAll(x => x.UserNameLocal == lblUserNameSIP.Text);
             callReg = new RegCall(reports);
-            callReg.Telehpone = this;
+            callReg.Telephone = this;
             callReg.Language = language;
             callReg.ShowDialog();
             callReg.Dispose();
@@ -378,14 +376,14 @@ namespace SoftPhone.Formularios
             {
                 // The value is stored as the string "0" or "1" under the current user's key. The
                 // check mark is kept in step with it.
-                Registry.SetValue(@"HKEY_CURRENT_USER\Software\Bradefen\BradefenSoftphone", "enabledLogs", Convert.ToString(0));
+                Registry.SetValue(@"HKEY_CURRENT_USER\Software\Bradefen\BradefenSoftphone", "enabledLogs", "0");
                 enableLogsToolStripMenuItem.Checked = false;
             }
             else
             {
                 if (enableLogsToolStripMenuItem.Checked == false)
                 {
-                    Registry.SetValue(@"HKEY_CURRENT_USER\Software\Bradefen\BradefenSoftphone", "enabledLogs", Convert.ToString(1));
+                    Registry.SetValue(@"HKEY_CURRENT_USER\Software\Bradefen\BradefenSoftphone", "enabledLogs", "1");
                     enableLogsToolStripMenuItem.Checked = true;
                 }
             }

@@ -1,4 +1,4 @@
-#region Using Derectives
+#region Using Directives
 
 using System;
 using System.Collections.Generic;
@@ -390,7 +390,6 @@ namespace SoftPhone.Formularios
             alerta = new MessageAlert();
 
             //declaración de varibles
-            lastNumber = "";
             lastNumber = String.Empty;
             // A value of -1 means no line is taking part in a conference, because valid line
             // indexes are 0 to 3.
@@ -412,13 +411,10 @@ namespace SoftPhone.Formularios
             isNotConnected = false;
 
             //Pasar referencia del madre al hijo
-            if (this != null)
-            {
-                // The video window keeps a reference to this form and is owned by it, so it is
-                // minimized and closed together with the phone window.
-                videoDestination.FrmTelephone = this;
-                videoDestination.Owner = this;
-            }
+            // The video window keeps a reference to this form and is owned by it, so it is
+            // minimized and closed together with the phone window.
+            videoDestination.FrmTelephone = this;
+            videoDestination.Owner = this;
 
             videoCallActive = false;
             lstSpeakers = null;
@@ -427,8 +423,6 @@ namespace SoftPhone.Formularios
             // This turns off the cross-thread check for all Windows Forms controls, so library
             // events that arrive on other threads can update controls directly without an
             // exception.
-            System.Windows.Forms.Control.CheckForIllegalCrossThreadCalls = false;
-
             System.Windows.Forms.Control.CheckForIllegalCrossThreadCalls = false;
 
             //Asignación del evento del login
@@ -654,7 +648,7 @@ namespace SoftPhone.Formularios
                     {
                         // LineNumber is converted to an int here, so whatever it returns must be a
                         // numeric value that GetCallDuration accepts as a line index.
-                        lblTime.Text = linPhone.GetCallDuration(Convert.ToInt32(LineNumber()));
+                        lblTime.Text = linPhone.GetCallDuration(LineNumber());
                     }));
         }
         private void timerCleaning_Tick(object sender, EventArgs e)
@@ -690,10 +684,10 @@ namespace SoftPhone.Formularios
                         // Runs on the UI thread through BeginInvoke, so the call and its line are
                         // read when the delegate runs, not when the tick fires. Stars are only
                         // drawn when the call on the current line has a destination.
-                        Call call1 = GetCallInLine(LineNumber());
-                        if (call1.GetTo() != null)
+                        Call call = GetCallInLine(LineNumber());
+                        if (call.GetTo() != null)
                         {
-                            float quality = linPhone.QualityOfServiceInCall(Convert.ToInt32(LineNumber()));
+                            float quality = linPhone.QualityOfServiceInCall(LineNumber());
 
                             // The star count is worked out once and passed to both the display and
                             // the tooltip, so the two always show the same rating.
@@ -745,12 +739,12 @@ namespace SoftPhone.Formularios
         private void EnableOtherLines()
         {
             //Activamos los botones de todas las líneas
-            cmdLinea1.Enabled = (true);
+            cmdLinea1.Enabled = true;
             // Turns every line button back on, including the one that DisbleOtherLines left
             // enabled.
-            cmdLinea2.Enabled = (true);
-            cmdLinea3.Enabled = (true);
-            cmdLinea4.Enabled = (true);
+            cmdLinea2.Enabled = true;
+            cmdLinea3.Enabled = true;
+            cmdLinea4.Enabled = true;
         }
         /// <summary>
         /// Deshabilita los botones de las demás líneas
@@ -764,24 +758,24 @@ namespace SoftPhone.Formularios
             {
                 //Buscamos cual que linea se va activar para poder desctivar las demás
                 case 0:
-                    cmdLinea2.Enabled = (false);
-                    cmdLinea3.Enabled = (false);
-                    cmdLinea4.Enabled = (false);
+                    cmdLinea2.Enabled = false;
+                    cmdLinea3.Enabled = false;
+                    cmdLinea4.Enabled = false;
                     break;
                 case 1:
-                    cmdLinea1.Enabled = (false);
-                    cmdLinea3.Enabled = (false);
-                    cmdLinea4.Enabled = (false);
+                    cmdLinea1.Enabled = false;
+                    cmdLinea3.Enabled = false;
+                    cmdLinea4.Enabled = false;
                     break;
                 case 2:
-                    cmdLinea1.Enabled = (false);
-                    cmdLinea2.Enabled = (false);
-                    cmdLinea4.Enabled = (false);
+                    cmdLinea1.Enabled = false;
+                    cmdLinea2.Enabled = false;
+                    cmdLinea4.Enabled = false;
                     break;
                 case 3:
-                    cmdLinea1.Enabled = (false);
-                    cmdLinea2.Enabled = (false);
-                    cmdLinea3.Enabled = (false);
+                    cmdLinea1.Enabled = false;
+                    cmdLinea2.Enabled = false;
+                    cmdLinea3.Enabled = false;
                     break;
 
             }
@@ -806,19 +800,19 @@ namespace SoftPhone.Formularios
                     switch (Language)
                     {
                         case 0:
-                            lblContact.Text = string.Format(" Calling ");
-                            txtPanel.Text = lstIncomingCall[0][0].ToString();
-                            lblUserName.Text = lstIncomingCall[0][1].ToString();
+                            lblContact.Text = " Calling ";
+                            txtPanel.Text = lstIncomingCall[0][0];
+                            lblUserName.Text = lstIncomingCall[0][1];
                             break;
                         case 1:
-                            lblContact.Text = string.Format(" Llamando ");
-                            txtPanel.Text = lstIncomingCall[0][0].ToString();
-                            lblUserName.Text = lstIncomingCall[0][1].ToString();
+                            lblContact.Text = " Llamando ";
+                            txtPanel.Text = lstIncomingCall[0][0];
+                            lblUserName.Text = lstIncomingCall[0][1];
                             break;
                         case 2:
-                            lblContact.Text = string.Format(" Chamada ");
-                            txtPanel.Text = lstIncomingCall[0][0].ToString();
-                            lblUserName.Text = lstIncomingCall[0][1].ToString();
+                            lblContact.Text = " Chamada ";
+                            txtPanel.Text = lstIncomingCall[0][0];
+                            lblUserName.Text = lstIncomingCall[0][1];
                             break;
                     }
                 }
@@ -856,7 +850,7 @@ namespace SoftPhone.Formularios
                 }
                 
                 //Número de línea 0->línea 1
-                line = (0);
+                line = 0;
             }
         }
         #endregion
