@@ -54,7 +54,7 @@ namespace SoftPhone
             switch (this.Language)
             {
                 //ingles
-                case 0:
+                case (int)sipdotnet.Resources.Languages.english:
 
                     lblNoConnection.Text = Recursos_Localizables.en_res.txtNoConnection;
 
@@ -63,7 +63,7 @@ namespace SoftPhone
 
                     break;
                 //español
-                case 1:
+                case (int)sipdotnet.Resources.Languages.spanish:
 
                     lblNoConnection.Text = Recursos_Localizables.es_res.txtNoConnection;
 
@@ -72,7 +72,7 @@ namespace SoftPhone
 
                     break;
                 //portugues
-                case 2:
+                case (int)sipdotnet.Resources.Languages.portuguese:
 
                     lblNoConnection.Text = Recursos_Localizables.pt_res.txtNoConnection;
 

@@ -120,19 +120,19 @@ namespace SoftPhone.Formularios
             // Any other value keeps the English texts set in the designer.
             switch (FrmTelephone?.Language)
             {
-                case 0:
+                case (int)sipdotnet.Resources.Languages.english:
                     cmdHangUp.Text = "Hang up";
                     cmdMic.Text = micEnabled ? en_res.txtDisableMic : en_res.txtEnableMic;
                     cmdCamera.Text = en_res.txtVideoCall;
                     toolTip1.SetToolTip(cmdCamera, cameraEnabled ? en_res.txtEnabled : en_res.txtDisabled);
                     break;
-                case 1:
+                case (int)sipdotnet.Resources.Languages.spanish:
                     cmdHangUp.Text = "Colgar";
                     cmdMic.Text = micEnabled ? es_res.txtDisableMic : es_res.txtEnableMic;
                     cmdCamera.Text = es_res.txtVideoCall;
                     toolTip1.SetToolTip(cmdCamera, cameraEnabled ? es_res.txtEnabled : es_res.txtDisabled);
                     break;
-                case 2:
+                case (int)sipdotnet.Resources.Languages.portuguese:
                     cmdHangUp.Text = "Desligar";
                     cmdMic.Text = micEnabled ? pt_res.txtDisableMic : pt_res.txtEnableMic;
                     cmdCamera.Text = pt_res.txtVideoCall;

@@ -26,7 +26,7 @@ namespace SoftPhone.Formularios
             // Any other value keeps the English texts set in the designer.
             switch (language)
             {
-                case 0:
+                case (int)Resources.Languages.english:
                     this.Text = en_res.txtDevices;
                     lblSpeakers.Text = en_res.txtSpeakers;
                     lblMicrophones.Text = en_res.txtMIcrophones;
@@ -34,7 +34,7 @@ namespace SoftPhone.Formularios
                     cmdAccept.Text = en_res.txtAccept;
                     cmdCancel.Text = en_res.txtCancel;
                     break;
-                case 1:
+                case (int)Resources.Languages.spanish:
                     this.Text = es_res.txtDevices;
                     lblSpeakers.Text = es_res.txtSpeakers;
                     lblMicrophones.Text = es_res.txtMIcrophones;
@@ -42,7 +42,7 @@ namespace SoftPhone.Formularios
                     cmdAccept.Text = es_res.txtAccept;
                     cmdCancel.Text = es_res.txtCancel;
                     break;
-                case 2:
+                case (int)Resources.Languages.portuguese:
                     this.Text = pt_res.txtDevices;
                     lblSpeakers.Text = pt_res.txtSpeakers;
                     lblMicrophones.Text = pt_res.txtMIcrophones;

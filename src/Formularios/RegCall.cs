@@ -81,17 +81,17 @@ namespace SoftPhone.Formularios
             // Language must be 0, 1 or 2, since columns 1 and 2 are read right after this switch.
             switch (Language)
             {
-                case 0:
+                case (int)Resources.Languages.english:
                     lvRegist.Columns.Add("Number", 120, HorizontalAlignment.Left);
                     lvRegist.Columns.Add("Date", 180, HorizontalAlignment.Right);
                     lvRegist.Columns.Add("Duration", 100, HorizontalAlignment.Right);
                     break;
-                case 1:
+                case (int)Resources.Languages.spanish:
                     lvRegist.Columns.Add("Número", 120, HorizontalAlignment.Left);
                     lvRegist.Columns.Add("Fecha", 180, HorizontalAlignment.Right);
                     lvRegist.Columns.Add("Dirección", 100, HorizontalAlignment.Right);
                     break;
-                case 2:
+                case (int)Resources.Languages.portuguese:
                     lvRegist.Columns.Add("Número", 120, HorizontalAlignment.Left);
                     lvRegist.Columns.Add("Data", 180, HorizontalAlignment.Right);
                     lvRegist.Columns.Add("Endereço", 100, HorizontalAlignment.Right);

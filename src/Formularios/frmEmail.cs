@@ -27,21 +27,21 @@ namespace SoftPhone.Formularios
             // Any other value keeps the English texts set in the designer.
             switch (language)
             {
-                case 0:
+                case (int)sipdotnet.Resources.Languages.english:
                     this.Text = en_res.txtSendSuggestions;
                     lblSubject.Text = en_res.txtSubject;
                     lblMessage.Text = en_res.txtMessage;
                     cmdSend.Text = en_res.txtSendSuggestions;
                     cmdCancel.Text = en_res.txtCancel;
                     break;
-                case 1:
+                case (int)sipdotnet.Resources.Languages.spanish:
                     this.Text = es_res.txtSendSuggestions;
                     lblSubject.Text = es_res.txtSubject;
                     lblMessage.Text = es_res.txtMessage;
                     cmdSend.Text = es_res.txtSendSuggestions;
                     cmdCancel.Text = es_res.txtCancel;
                     break;
-                case 2:
+                case (int)sipdotnet.Resources.Languages.portuguese:
                     this.Text = pt_res.txtSendSuggestions;
                     lblSubject.Text = pt_res.txtSubject;
                     lblMessage.Text = pt_res.txtMessage;
@@ -60,10 +60,10 @@ namespace SoftPhone.Formularios
             {
                 switch (language)
                 {
-                    case 1:
+                    case (int)sipdotnet.Resources.Languages.spanish:
                         MessageBox.Show("Escriba un mensaje antes de enviarlo.", es_res.txtSendSuggestions);
                         break;
-                    case 2:
+                    case (int)sipdotnet.Resources.Languages.portuguese:
                         MessageBox.Show("Escreva uma mensagem antes de enviá-la.", pt_res.txtSendSuggestions);
                         break;
                     default:

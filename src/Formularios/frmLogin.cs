@@ -31,21 +31,21 @@ namespace SoftPhone.Formularios
             language = Convert.ToInt32(Registry.GetValue(@"HKEY_CURRENT_USER\Software\Bradefen\BradefenSoftphone", "idLanguage", "0"));
             switch (language)
             {
-                case 0:
+                case (int)sipdotnet.Resources.Languages.english:
                     this.Text = Recursos_Localizables.en_res.frmLoginWindowsTitle;
                     lblUser.Text = Recursos_Localizables.en_res.txtSIPUser;
                     lblPassword.Text = Recursos_Localizables.en_res.txtSIPPassword;
                     lblServer.Text = Recursos_Localizables.en_res.txtSIPServer;
                     cmdConnect.Text = Recursos_Localizables.en_res.cmdConnect;
                     break;
-                case 1:
+                case (int)sipdotnet.Resources.Languages.spanish:
                     this.Text = Recursos_Localizables.es_res.WindowsTitle;
                     lblUser.Text = Recursos_Localizables.es_res.txtSIPUsuario;
                     lblPassword.Text = Recursos_Localizables.es_res.txtSIPContraseña;
                     lblServer.Text = Recursos_Localizables.es_res.txtSIPServidor;
                     cmdConnect.Text = Recursos_Localizables.es_res.cmdConnect;
                     break;
-                case 2:
+                case (int)sipdotnet.Resources.Languages.portuguese:
                     this.Text = Recursos_Localizables.pt_res.frmLoginTitle;
                     lblUser.Text = Recursos_Localizables.pt_res.txtSIPUSer;
                     lblPassword.Text = Recursos_Localizables.pt_res.txtPassword;
@@ -65,13 +65,13 @@ namespace SoftPhone.Formularios
             {
                 switch (language)
                 {
-                    case 0:
+                    case (int)sipdotnet.Resources.Languages.english:
                         MessageBox.Show(this, "The SIP user, password and server are required.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         break;
-                    case 1:
+                    case (int)sipdotnet.Resources.Languages.spanish:
                         MessageBox.Show(this, "El usuario, la contraseña y el servidor SIP son obligatorios.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         break;
-                    case 2:
+                    case (int)sipdotnet.Resources.Languages.portuguese:
                         MessageBox.Show(this, "O usuário, a senha e o servidor SIP são obrigatórios.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         break;
                 }

@@ -65,17 +65,17 @@ namespace SoftPhone.Formularios
             // Any other value keeps the English texts set in the designer.
             switch (language)
             {
-                case 0:
+                case (int)sipdotnet.Resources.Languages.english:
                     groupBox1.Text = SoftPhone.Recursos_Localizables.en_res.txtAudioCodecs;
                     cmdAccept.Text = SoftPhone.Recursos_Localizables.en_res.txtAccept;
                     cmdCancel.Text = SoftPhone.Recursos_Localizables.en_res.txtCancel;
                     break;
-                case 1:
+                case (int)sipdotnet.Resources.Languages.spanish:
                     groupBox1.Text = SoftPhone.Recursos_Localizables.es_res.txtAudioCodecs;
                     cmdAccept.Text = SoftPhone.Recursos_Localizables.es_res.txtAccept;
                     cmdCancel.Text = SoftPhone.Recursos_Localizables.es_res.txtCancel;
                     break;
-                case 2:
+                case (int)sipdotnet.Resources.Languages.portuguese:
                     groupBox1.Text = SoftPhone.Recursos_Localizables.pt_res.txtAudioCodecs;
                     cmdAccept.Text = SoftPhone.Recursos_Localizables.pt_res.txtAccept;
                     cmdCancel.Text = SoftPhone.Recursos_Localizables.pt_res.txtCancel;

@@ -38,17 +38,17 @@ namespace SoftPhone.Formularios
 					// leaves the panel empty, even though the line is still selected.
 					switch (Language)
 					{
-					case 0:
+					case (int)sipdotnet.Resources.Languages.english:
 						lblContact.Text = " Calling ";
 						txtPanel.Text = lstIncomingCall[1][0];
 						lblUserName.Text = lstIncomingCall[1][1];
 						break;
-					case 1:
+					case (int)sipdotnet.Resources.Languages.spanish:
 						lblContact.Text = " Llamando ";
 						txtPanel.Text = lstIncomingCall[1][0];
 						lblUserName.Text = lstIncomingCall[1][1];
 						break;
-					case 2:
+					case (int)sipdotnet.Resources.Languages.portuguese:
 						lblContact.Text = " Chamada ";
 						txtPanel.Text = lstIncomingCall[1][0];
 						lblUserName.Text = lstIncomingCall[1][1];
@@ -105,17 +105,17 @@ namespace SoftPhone.Formularios
 					cmdLinea3.BackColor = Color.Transparent;
 					switch (Language)
 					{
-					case 0:
+					case (int)sipdotnet.Resources.Languages.english:
 						lblContact.Text = " Calling ";
 						txtPanel.Text = lstIncomingCall[2][0];
 						lblUserName.Text = lstIncomingCall[2][1];
 						break;
-					case 1:
+					case (int)sipdotnet.Resources.Languages.spanish:
 						lblContact.Text = " Llamando ";
 						txtPanel.Text = lstIncomingCall[2][0];
 						lblUserName.Text = lstIncomingCall[2][1];
 						break;
-					case 2:
+					case (int)sipdotnet.Resources.Languages.portuguese:
 						lblContact.Text = " Chamada ";
 						txtPanel.Text = lstIncomingCall[2][0];
 						lblUserName.Text = lstIncomingCall[2][1];
@@ -165,17 +165,17 @@ namespace SoftPhone.Formularios
 					cmdLinea4.BackColor = Color.Transparent;
 					switch (Language)
 					{
-					case 0:
+					case (int)sipdotnet.Resources.Languages.english:
 						lblContact.Text = " Calling ";
 						txtPanel.Text = lstIncomingCall[3][0];
 						lblUserName.Text = lstIncomingCall[3][1];
 						break;
-					case 1:
+					case (int)sipdotnet.Resources.Languages.spanish:
 						lblContact.Text = " Llamando ";
 						txtPanel.Text = lstIncomingCall[3][0];
 						lblUserName.Text = lstIncomingCall[3][1];
 						break;
-					case 2:
+					case (int)sipdotnet.Resources.Languages.portuguese:
 						lblContact.Text = " Chamada ";
 						txtPanel.Text = lstIncomingCall[3][0];
 						lblUserName.Text = lstIncomingCall[3][1];
@@ -252,17 +252,17 @@ namespace SoftPhone.Formularios
 					cmdLinea1.BackColor = Color.Transparent;
 					switch (Language)
 					{
-					case 0:
+					case (int)sipdotnet.Resources.Languages.english:
 						lblContact.Text = " Calling ";
 						txtPanel.Text = lstIncomingCall[0][0];
 						lblUserName.Text = lstIncomingCall[0][1];
 						break;
-					case 1:
+					case (int)sipdotnet.Resources.Languages.spanish:
 						lblContact.Text = " Llamando ";
 						txtPanel.Text = lstIncomingCall[0][0];
 						lblUserName.Text = lstIncomingCall[0][1];
 						break;
-					case 2:
+					case (int)sipdotnet.Resources.Languages.portuguese:
 						lblContact.Text = " Chamada ";
 						txtPanel.Text = lstIncomingCall[0][0];
 						lblUserName.Text = lstIncomingCall[0][1];
@@ -312,17 +312,17 @@ namespace SoftPhone.Formularios
 					cmdLinea2.BackColor = Color.Transparent;
 					switch (Language)
 					{
-					case 0:
+					case (int)sipdotnet.Resources.Languages.english:
 						lblContact.Text = " Calling ";
 						txtPanel.Text = lstIncomingCall[1][0];
 						lblUserName.Text = lstIncomingCall[1][1];
 						break;
-					case 1:
+					case (int)sipdotnet.Resources.Languages.spanish:
 						lblContact.Text = " Llamando ";
 						txtPanel.Text = lstIncomingCall[1][0];
 						lblUserName.Text = lstIncomingCall[1][1];
 						break;
-					case 2:
+					case (int)sipdotnet.Resources.Languages.portuguese:
 						lblContact.Text = " Chamada ";
 						txtPanel.Text = lstIncomingCall[1][0];
 						lblUserName.Text = lstIncomingCall[1][1];
@@ -372,17 +372,17 @@ namespace SoftPhone.Formularios
 					cmdLinea3.BackColor = Color.Transparent;
 					switch (Language)
 					{
-					case 0:
+					case (int)sipdotnet.Resources.Languages.english:
 						lblContact.Text = " Calling ";
 						txtPanel.Text = lstIncomingCall[2][0];
 						lblUserName.Text = lstIncomingCall[2][1];
 						break;
-					case 1:
+					case (int)sipdotnet.Resources.Languages.spanish:
 						lblContact.Text = " Llamando ";
 						txtPanel.Text = lstIncomingCall[2][0];
 						lblUserName.Text = lstIncomingCall[2][1];
 						break;
-					case 2:
+					case (int)sipdotnet.Resources.Languages.portuguese:
 						lblContact.Text = " Chamada ";
 						txtPanel.Text = lstIncomingCall[2][0];
 						lblUserName.Text = lstIncomingCall[2][1];
@@ -432,17 +432,17 @@ namespace SoftPhone.Formularios
 					cmdLinea4.BackColor = Color.Transparent;
 					switch (Language)
 					{
-					case 0:
+					case (int)sipdotnet.Resources.Languages.english:
 						lblContact.Text = " Calling ";
 						txtPanel.Text = lstIncomingCall[3][0];
 						lblUserName.Text = lstIncomingCall[3][1];
 						break;
-					case 1:
+					case (int)sipdotnet.Resources.Languages.spanish:
 						lblContact.Text = " Llamando ";
 						txtPanel.Text = lstIncomingCall[3][0];
 						lblUserName.Text = lstIncomingCall[3][1];
 						break;
-					case 2:
+					case (int)sipdotnet.Resources.Languages.portuguese:
 						lblContact.Text = " Chamada ";
 						txtPanel.Text = lstIncomingCall[3][0];
 						lblUserName.Text = lstIncomingCall[3][1];
@@ -657,13 +657,13 @@ namespace SoftPhone.Formularios
 		{
 			switch (Language)
 			{
-			case 0:
+			case (int)sipdotnet.Resources.Languages.english:
 				MessageBox.Show("Turn auto-answer off first: it cannot be on together with ignore calls or do not disturb.", Recursos_Localizables.en_res.txtAutoAnswer);
 				break;
-			case 1:
+			case (int)sipdotnet.Resources.Languages.spanish:
 				MessageBox.Show("Desactive primero la respuesta automática: no puede estar activa junto con ignorar llamadas o no molestar.", Recursos_Localizables.es_res.txtAutoAnswer);
 				break;
-			case 2:
+			case (int)sipdotnet.Resources.Languages.portuguese:
 				MessageBox.Show("Desative primeiro a resposta automática: ela não pode estar ativa junto com ignorar chamadas ou não incomodar.", Recursos_Localizables.pt_res.txtAutoAnswer);
 				break;
 			}
@@ -677,13 +677,13 @@ namespace SoftPhone.Formularios
 		{
 			switch (Language)
 			{
-			case 0:
+			case (int)sipdotnet.Resources.Languages.english:
 				MessageBox.Show("Turn ignore calls and do not disturb off first: auto-answer cannot be on together with them.", Recursos_Localizables.en_res.txtAutoAnswer);
 				break;
-			case 1:
+			case (int)sipdotnet.Resources.Languages.spanish:
 				MessageBox.Show("Desactive primero ignorar llamadas y no molestar: la respuesta automática no puede estar activa junto con ellos.", Recursos_Localizables.es_res.txtAutoAnswer);
 				break;
-			case 2:
+			case (int)sipdotnet.Resources.Languages.portuguese:
 				MessageBox.Show("Desative primeiro ignorar chamadas e não incomodar: a resposta automática não pode estar ativa junto com eles.", Recursos_Localizables.pt_res.txtAutoAnswer);
 				break;
 			}
@@ -962,13 +962,13 @@ namespace SoftPhone.Formularios
 				cmdCall.Visible = true;
 				switch (Language)
 				{
-				case 0:
+				case (int)sipdotnet.Resources.Languages.english:
 					lblContact.Text = Recursos_Localizables.en_res.txtTransfer;
 					break;
-				case 1:
+				case (int)sipdotnet.Resources.Languages.spanish:
 					lblContact.Text = Recursos_Localizables.es_res.txtTransfer;
 					break;
-				case 2:
+				case (int)sipdotnet.Resources.Languages.portuguese:
 					lblContact.Text = Recursos_Localizables.pt_res.txtTransfer;
 					break;
 				}

@@ -38,17 +38,17 @@ namespace SoftPhone.Formularios
                     {
                         switch (Language)
                         {
-                            case 0:
+                            case (int)sipdotnet.Resources.Languages.english:
                                 lblContact.Text = "Call ended";
                                 txtPanel.Text = phoneNumber;
                                 lblUserName.Text = ContactName;
                                 break;
-                            case 1:
+                            case (int)sipdotnet.Resources.Languages.spanish:
                                 lblContact.Text = "Llamada finalizada";
                                 txtPanel.Text = phoneNumber;
                                 lblUserName.Text = ContactName;
                                 break;
-                            case 2:
+                            case (int)sipdotnet.Resources.Languages.portuguese:
                                 lblContact.Text = "Chamada completada";
                                 txtPanel.Text = phoneNumber;
                                 lblUserName.Text = ContactName;
@@ -285,17 +285,17 @@ namespace SoftPhone.Formularios
                     {
                         switch (Language)
                         {
-                            case 0:
+                            case (int)sipdotnet.Resources.Languages.english:
                                 lblContact.Text = "Call ended";
                                 txtPanel.Text = phoneNumber;
                                 lblUserName.Text = ContactName;
                                 break;
-                            case 1:
+                            case (int)sipdotnet.Resources.Languages.spanish:
                                 lblContact.Text = "Llamada finalizada";
                                 txtPanel.Text = phoneNumber;
                                 lblUserName.Text = ContactName;
                                 break;
-                            case 2:
+                            case (int)sipdotnet.Resources.Languages.portuguese:
                                 lblContact.Text = "Chamada completada";
                                 txtPanel.Text = phoneNumber;
                                 lblUserName.Text = ContactName;
@@ -422,17 +422,17 @@ namespace SoftPhone.Formularios
 
                     switch (Language)
                     {
-                        case 0:
+                        case (int)sipdotnet.Resources.Languages.english:
                             lblContact.Text = "Pause Call";
                             txtPanel.Text = phoneNumber;
                             lblUserName.Text = ContactName;
                             break;
-                        case 1:
+                        case (int)sipdotnet.Resources.Languages.spanish:
                             lblContact.Text = "Llamada Pausada";
                             txtPanel.Text = phoneNumber;
                             lblUserName.Text = ContactName;
                             break;
-                        case 2:
+                        case (int)sipdotnet.Resources.Languages.portuguese:
                             lblContact.Text = "Chamada Pausa";
                             txtPanel.Text = phoneNumber;
                             lblUserName.Text = ContactName;
@@ -631,17 +631,17 @@ namespace SoftPhone.Formularios
 
                 switch(Language)
                 {
-                    case 0:
+                    case (int)sipdotnet.Resources.Languages.english:
                         lblContact.Text = "Active Call";
                         txtPanel.Text = user;
                         lblUserName.Text = name;
                         break;
-                    case 1:
+                    case (int)sipdotnet.Resources.Languages.spanish:
                         lblContact.Text = "Llamada Activa";
                         txtPanel.Text = user;
                         lblUserName.Text = name;
                         break;
-                    case 2:
+                    case (int)sipdotnet.Resources.Languages.portuguese:
                         lblContact.Text = "Chamada Ativa";
                         txtPanel.Text = user;
                         lblUserName.Text = name;
@@ -884,13 +884,13 @@ namespace SoftPhone.Formularios
                 pbVoiceMessage.Visible = e > 0;
                 switch (Language)
                 {
-                    case 0:
+                    case (int)sipdotnet.Resources.Languages.english:
                         toolTip1.SetToolTip(pbVoiceMessage, Recursos_Localizables.en_res.txtMessage + ": " + e);
                         break;
-                    case 1:
+                    case (int)sipdotnet.Resources.Languages.spanish:
                         toolTip1.SetToolTip(pbVoiceMessage, Recursos_Localizables.es_res.txtMessage + ": " + e);
                         break;
-                    case 2:
+                    case (int)sipdotnet.Resources.Languages.portuguese:
                         toolTip1.SetToolTip(pbVoiceMessage, Recursos_Localizables.pt_res.txtMessage + ": " + e);
                         break;
                 }
@@ -958,13 +958,13 @@ namespace SoftPhone.Formularios
         {
             switch (Language)
             {
-                case 0:
+                case (int)sipdotnet.Resources.Languages.english:
                     lblContact.Text = english;
                     break;
-                case 1:
+                case (int)sipdotnet.Resources.Languages.spanish:
                     lblContact.Text = spanish;
                     break;
-                case 2:
+                case (int)sipdotnet.Resources.Languages.portuguese:
                     lblContact.Text = portuguese;
                     break;
             }

@@ -400,13 +400,13 @@ namespace SoftPhone.Formularios
             // buttons, the tooltips and the check marks all follow it.
             switch (Language)
             {
-                case 0:
+                case (int)Resources.Languages.english:
                     englishToolStripMenuItem1_Click(this, EventArgs.Empty);
                     break;
-                case 1:
+                case (int)Resources.Languages.spanish:
                     españolToolStripMenuItem1_Click(this, EventArgs.Empty);
                     break;
-                case 2:
+                case (int)Resources.Languages.portuguese:
                     portuguesToolStripMenuItem1_Click(this, EventArgs.Empty);
                     break;
             }
@@ -472,13 +472,13 @@ namespace SoftPhone.Formularios
                 linPhone.LoginOff();
                 switch (Language)
                 {
-                    case 0:
+                    case (int)Resources.Languages.english:
                         MessageBox.Show(FrmLogin, Recursos_Localizables.en_res.txtNoConnection, Recursos_Localizables.en_res.frmLoginWindowsTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         break;
-                    case 1:
+                    case (int)Resources.Languages.spanish:
                         MessageBox.Show(FrmLogin, Recursos_Localizables.es_res.txtNoConnection, Recursos_Localizables.es_res.WindowsTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         break;
-                    case 2:
+                    case (int)Resources.Languages.portuguese:
                         MessageBox.Show(FrmLogin, Recursos_Localizables.pt_res.txtNoConnection, Recursos_Localizables.pt_res.frmLoginTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         break;
                 }

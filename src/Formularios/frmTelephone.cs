@@ -536,7 +536,7 @@ namespace SoftPhone.Formularios
 
             // Language is set before the line captions and SetToolTips, so anything that reads
             // Language while the texts are rebuilt sees the new choice.
-            Language = 0;
+            Language = (int)Resources.Languages.english;
 
             cmdLinea1.Text = Recursos_Localizables.en_res.txtLine + " 1";
             cmdLinea2.Text = Recursos_Localizables.en_res.txtLine + " 2";
@@ -581,7 +581,7 @@ namespace SoftPhone.Formularios
             // txtEnabled.
             enableLogsToolStripMenuItem.Text = Recursos_Localizables.es_res.txtEnabledMasc;
 
-            Language = 1;
+            Language = (int)Resources.Languages.spanish;
 
             cmdLinea1.Text = Recursos_Localizables.es_res.txtLine + " 1";
             cmdLinea2.Text = Recursos_Localizables.es_res.txtLine + " 2";
@@ -622,7 +622,7 @@ namespace SoftPhone.Formularios
             callDetailsToolStripMenuItem.Text = Recursos_Localizables.pt_res.txtCallDetails;
             enableLogsToolStripMenuItem.Text = Recursos_Localizables.pt_res.txtEnabled;
 
-            Language = 2;
+            Language = (int)Resources.Languages.portuguese;
 
             cmdLinea1.Text = Recursos_Localizables.pt_res.txtLine + " 1";
             cmdLinea2.Text = Recursos_Localizables.pt_res.txtLine + " 2";
@@ -799,17 +799,17 @@ namespace SoftPhone.Formularios
                     //Mostrar lo que contiene el arreglo de la lista de llamadas entrantes
                     switch (Language)
                     {
-                        case 0:
+                        case (int)Resources.Languages.english:
                             lblContact.Text = " Calling ";
                             txtPanel.Text = lstIncomingCall[0][0];
                             lblUserName.Text = lstIncomingCall[0][1];
                             break;
-                        case 1:
+                        case (int)Resources.Languages.spanish:
                             lblContact.Text = " Llamando ";
                             txtPanel.Text = lstIncomingCall[0][0];
                             lblUserName.Text = lstIncomingCall[0][1];
                             break;
-                        case 2:
+                        case (int)Resources.Languages.portuguese:
                             lblContact.Text = " Chamada ";
                             txtPanel.Text = lstIncomingCall[0][0];
                             lblUserName.Text = lstIncomingCall[0][1];

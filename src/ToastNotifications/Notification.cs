@@ -30,19 +30,19 @@ namespace ToastNotifications
             // Any other value keeps the English texts set in the designer.
             switch (language)
             {
-                case 0:
+                case (int)sipdotnet.Resources.Languages.english:
                     lblTitle.Text = en_res.txtAlert;
                     lblLine.Text = en_res.txtLine + " " + (line + 1);
                     cmdAccept.Text = en_res.txtAccept;
                     cmdReject.Text = en_res.txtReject;
                     break;
-                case 1:
+                case (int)sipdotnet.Resources.Languages.spanish:
                     lblTitle.Text = es_res.txtAlert;
                     lblLine.Text = es_res.txtLine + " " + (line + 1);
                     cmdAccept.Text = es_res.txtAccept;
                     cmdReject.Text = es_res.txtReject;
                     break;
-                case 2:
+                case (int)sipdotnet.Resources.Languages.portuguese:
                     lblTitle.Text = pt_res.txtAlert;
                     lblLine.Text = pt_res.txtLine + " " + (line + 1);
                     cmdAccept.Text = pt_res.txtAccept;
